@@ -1,0 +1,65 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shop panel that marks the Beretta as the weapon to preview when tapped. Deselection is polled
+/// from the other panels' static flags.
+/// </summary>
+[Serializable]
+public class BerettaPanel : MonoBehaviour
+{
+	private int touchCount;
+
+	[NonSerialized]
+	public static bool berrettaselected;
+
+	public BerettaPanel()
+	{
+	}
+
+	public void Start()
+	{
+		// Places the panel just left of and below centre: on 1280x720 this gives x = -128, y =
+		// -72, w = 160, h = 144.
+		Rect rect = new Rect((float)(Screen.width / -10), (float)(Screen.height / -10), (float)(Screen.width / 8), (float)(Screen.height / 5));
+		((Component)this).guiTexture.pixelInset = rect;
+		// Starts unselected so a previous scene's choice is not carried over.
+		BerettaPanel.berrettaselected = false;
+	}
+
+	public void Update()
+	{
+		bool on = true;
+		int i = 0;
+		while (i < Input.touchCount)
+		{
+			Touch touch = Input.GetTouch(i);
+			// Only the first frame of a touch counts, so a held finger does not reselect every
+			// frame.
+			bool tapped = touch.phase == TouchPhase.Began && ((GUIElement)((Component)this).guiTexture).HitTest((Vector3)touch.position);
+			bool hit = tapped;
+			if (hit)
+			{
+				this.touchCount++;
+				BerettaPanel.berrettaselected = true;
+			}
+			else
+			{
+				// Any touch that misses this panel while another weapon is selected clears this
+				// flag. Because this panel's own flag is left out, selecting it twice does not
+				// cancel itself.
+				bool otherSelected = RevolverPanel.revolveselected == on || BldyGoldRevolverPanel.gldrevolveselected || RainBowSkullPanel.rbskullselected == on || ThrowingKnifePanel.tkselected == on || ShurikenPanel.shurikenselected == on || StingerPanel.stingerselected == on || DesertEaglePanel.debselected == on || GoldDesertEaglePanel.degselected == on || RedBerettaPanel.berrettaredselected == on || ColtPanel.coltbselected == on || GoldColtPanel.coltgselected == on || UnknownPanel.redcamselected == on || EvilWingPanel.evilwingselected == on;
+				bool deselect = otherSelected;
+				if (deselect)
+				{
+					BerettaPanel.berrettaselected = false;
+				}
+			}
+			i++;
+		}
+	}
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DemoAv: MonoBehaviour {
+		private int touchCount = 0;
+
+				public void  Start (){
+				Rect rect = new Rect(Screen.width / -4,Screen.height / -12,Screen.width / 2,Screen.height / 2.5f);
+				guiTexture.pixelInset = rect;
+				
+				}
+			
+				public void Update (){
+						for (var i = 0; i < Input.touchCount; i++)
+						{
+								var touch = Input.GetTouch(i);
+								// Tapping hides alert 6 and reopens the shop.
+								if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
+								{
+										touchCount += 1;
+										ButtonBuy.alerts[6].SetActive(false);
+										ButtonShop.shopopen = true;
+								}
+						}
+				}
+				
+		}

@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[RequireComponent(typeof(GUITexture))]
+public class ParkMapSelection : MonoBehaviour
+{
+	private int touchCount;
+
+	public ParkMapSelection()
+	{
+	}
+
+	public void Start()
+	{
+		// Width and height match the other map buttons; x = -320 on a 1280 wide screen puts it
+		// left of the office button.
+		Rect rect = new Rect((float)(Screen.width / -4), (float)(Screen.height / -5), (float)Screen.width / 3.5f, (float)Screen.height / 2.5f);
+		((Component)this).guiTexture.pixelInset = rect;
+	}
+
+	public void Update()
+	{
+	}
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[RequireComponent(typeof(GUITexture))]
+public class StadiumMapSelection : MonoBehaviour
+{
+	private int touchCount;
+
+	public StadiumMapSelection()
+	{
+	}
+
+	public void Start()
+	{
+		// A positive x offset puts this button right of centre; on 1280 wide, x ~304.8.
+		Rect rect = new Rect((float)Screen.width / 4.2f, (float)(Screen.height / -5), (float)Screen.width / 3.5f, (float)Screen.height / 2.5f);
+		((Component)this).guiTexture.pixelInset = rect;
+	}
+
+	public void Update()
+	{
+	}
+
+    public virtual void Main()
+    {
+    }
+}
