@@ -4,7 +4,8 @@ using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 /// <summary>
-/// Finds the camera points and places the camera button at start.
+/// Camera button: each tap moves the camera to the next camera point; once the player is killed the
+/// camera sits at the killed point.
 /// </summary>
 [Serializable]
 [RequireComponent(typeof(GUITexture))]
@@ -34,6 +35,44 @@ public class CameraButtons : MonoBehaviour
         // A negative y divisor puts the button below the centre: at 720 high, y is about -167.
         Rect rect = new Rect((Screen.width / 2.6f), (Screen.height / -4.3f), (Screen.width / 12), (Screen.height / 8));
         this.guiTexture.pixelInset = rect;
+    }
+
+    public virtual void Update()
+    {
+        man = GameObject.FindWithTag("Player");
+        for (int i = 0; i < Input.touchCount; i++)
+        {
+            Touch touch = Input.GetTouch(i);
+            if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
+            {
+                // touchCount names the point the camera is at, 1 to 4 and round again.
+                touchCount++;
+                if (touchCount > 4)
+                {
+                    touchCount = 1;
+                }
+                GameObject point = point1;
+                if (touchCount == 2)
+                {
+                    point = point2;
+                }
+                if (touchCount == 3)
+                {
+                    point = point3;
+                }
+                if (touchCount == 4)
+                {
+                    point = point4;
+                }
+                cams.transform.position = point.transform.position;
+                cams.transform.rotation = point.transform.rotation;
+            }
+        }
+        if (man == null)
+        {
+            cams.transform.position = death.transform.position;
+            cams.transform.rotation = death.transform.rotation;
+        }
     }
 
     public virtual void Main()

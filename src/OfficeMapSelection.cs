@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Map button laid out relative to the screen in Start; it does not handle taps in Update.
+/// Map button laid out relative to the screen in Start; a tap on it loads the Office level.
 /// </summary>
 [Serializable]
 [RequireComponent(typeof(GUITexture))]
@@ -24,6 +24,15 @@ public class OfficeMapSelection : MonoBehaviour
 
 	public void Update()
 	{
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			Touch touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			{
+				this.touchCount++;
+				Application.LoadLevel("Office");
+			}
+		}
 	}
 
     public virtual void Main()

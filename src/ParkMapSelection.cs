@@ -21,6 +21,15 @@ public class ParkMapSelection : MonoBehaviour
 
 	public void Update()
 	{
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			Touch touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			{
+				this.touchCount++;
+				Application.LoadLevel("Park");
+			}
+		}
 	}
 
     public virtual void Main()

@@ -20,6 +20,15 @@ public class StadiumMapSelection : MonoBehaviour
 
 	public void Update()
 	{
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			Touch touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			{
+				this.touchCount++;
+				Application.LoadLevel("Stadium");
+			}
+		}
 	}
 
     public virtual void Main()

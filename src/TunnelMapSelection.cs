@@ -20,6 +20,19 @@ public class TunnelMapSelection : MonoBehaviour
 		((Component)this).guiTexture.pixelInset = rect;
 	}
 
+	public void Update()
+	{
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			Touch touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			{
+				this.touchCount++;
+				Application.LoadLevel("Tunnel");
+			}
+		}
+	}
+
     public virtual void Main()
     {
     }
