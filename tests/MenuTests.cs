@@ -79,6 +79,16 @@ public class MenuTests : Game
     }
 
     [Fact]
+    public void TutorialSetsItsFlagAfterItsClick()
+    {
+        Load("MainMenu");
+        Tap("ButtonTutorial");
+        Assert.False(ButtonTutorial.tut);
+        Wait(0.3f);
+        Assert.True(ButtonTutorial.tut);
+    }
+
+    [Fact]
     public void ExitEndsTheRunAfterItsClick()
     {
         Load("MainMenu");

@@ -33,9 +33,11 @@ namespace UnityEngine
 
         public static Vector3 forward => new Vector3(0, 0, 1);
 
-        public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
-
-        public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+        public static float Distance(Vector3 a, Vector3 b)
+        {
+            var d = a - b;
+            return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+        }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 

@@ -89,8 +89,6 @@ namespace UnityEngine
             Host.scene.Add(this);
         }
 
-        public bool activeSelf => active;
-
         public GameObject gameObject => this;
 
         public Transform transform => (Transform)components[0];
