@@ -1,15 +1,12 @@
 // The scenes, as the engine would load them: one builder a scene, making the objects that the
 // scripts look up (names, tags and array indices matter), and the prefabs that they spawn. Art
 // can't be had here: each texture is a blank placeholder named after the field that it is set in.
-using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
 public static class Scenes
 {
-    public static readonly string[] levels = { "Tunnel", "Park", "Office", "Stadium" };
-
     static GameObject bullet, knife, stinger, flash;
 
     static GameObject[] enemies, characters;
@@ -18,7 +15,7 @@ public static class Scenes
     {
         Host.Scene("Splash", () => MainCamera("MainMenu"));
         Host.Scene("MainMenu", MainMenu);
-        foreach (var level in levels)
+        foreach (var level in new[] { "Tunnel", "Park", "Office", "Stadium" })
             Host.Scene(level, Level);
         characters = new[] { "Man", "Female", "BlockMans" }.Select(Player).ToArray();
         bullet = Projectile("ProjectileB", "Bullet");

@@ -19,20 +19,21 @@ public class StartTests : Game
     }
 
     [Fact]
-    public void TheProgramPrintsTheMenuThenTheShop()
+    public void TheProgramStartedAsTheReadmeSaysPrintsTheMenuThenTheShop()
     {
         var folder = Directory.CreateTempSubdirectory().FullName;
-        var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Play.dll"))
+        var play = Path.GetFullPath(Path.Combine(System.AppContext.BaseDirectory, "../../../../play"));
+        var start = new ProcessStartInfo("dotnet", "run --project " + play)
         {
             WorkingDirectory = folder,
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
         };
-        using var play = Process.Start(start);
-        play.StandardInput.Write("wait 3.5\nshow\ntap ButtonShop\nwait 0.5\nshow\n");
-        play.StandardInput.Close();
-        var output = play.StandardOutput.ReadToEnd();
-        play.WaitForExit();
+        using var run = Process.Start(start);
+        run.StandardInput.Write("wait 3.5\nshow\ntap ButtonShop\nwait 0.5\nshow\n");
+        run.StandardInput.Close();
+        var output = run.StandardOutput.ReadToEnd();
+        run.WaitForExit();
         var shop = output.IndexOf("GUITexture ColtPanel");
         Assert.True(output.IndexOf("GUITexture ButtonShop") is int menu && menu > 0 && menu < shop, output);
         Assert.DoesNotContain("GUITexture ButtonShop", output.Substring(shop));

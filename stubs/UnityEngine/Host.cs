@@ -46,7 +46,7 @@ namespace UnityEngine
         /// <summary>A game object outside the scene, that Resources.Load returns under its name and Instantiate copies.</summary>
         public static GameObject Prefab(string name)
         {
-            var prefab = new GameObject(name);
+            var prefab = new GameObject(name) { prefab = true };
             scene.Remove(prefab);
             prefabs[name] = prefab;
             return prefab;

@@ -79,6 +79,10 @@ namespace UnityEngine
         [NonSerialized]
         bool active = true;
 
+        /// <summary>Made by Host.Prefab: outside the scene.</summary>
+        [NonSerialized]
+        internal bool prefab;
+
         public string tag = "Untagged";
 
         /// <summary>Made by the host: a new object in the scene, with its Transform.</summary>
@@ -108,7 +112,7 @@ namespace UnityEngine
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
         /// <summary>Live and active in the scene: what Find sees, and what the frame loop runs.</summary>
-        internal bool InPlay => !destroyed && active && Host.scene.Contains(this);
+        internal bool InPlay => !destroyed && active && !prefab;
 
         public static GameObject Find(string name) => Host.scene.FirstOrDefault(o => o.InPlay && o.name == name);
 
