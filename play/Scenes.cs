@@ -9,7 +9,7 @@ public static class Scenes
 {
     static GameObject bullet, knife, stinger, flash;
 
-    static GameObject[] enemies, characters;
+    static GameObject[] enemies;
 
     public static void Register()
     {
@@ -17,7 +17,8 @@ public static class Scenes
         Host.Scene("MainMenu", MainMenu);
         foreach (var level in new[] { "Tunnel", "Park", "Office", "Stadium" })
             Host.Scene(level, Level);
-        characters = new[] { "Man", "Female", "BlockMans" }.Select(Player).ToArray();
+        foreach (var character in new[] { "Man", "Female", "BlockMans" })
+            Player(character);
         bullet = Projectile("ProjectileB", "Bullet");
         knife = Projectile("ProjectileK", "Knife");
         stinger = Projectile("ProjectileT", "Knife");
@@ -83,14 +84,13 @@ public static class Scenes
         return camera;
     }
 
-    static GameObject Player(string name)
+    static void Player(string name)
     {
         var player = Host.Prefab(name);
         player.tag = "Player";
         player.AddComponent<Animation>();
         player.AddComponent<PlayerScript>();
         player.AddComponent<SphereCollider>();
-        return player;
     }
 
     static GameObject Projectile(string name, string tag)
@@ -118,7 +118,7 @@ public static class Scenes
         Text<MoneyControl>("MoneyControl");
         Gui<CurrentFinance>("CurrentFinance");
         // Off screen until ButtonHS mirrors it into view.
-        Gui("Highscores", out var scores, 0.5f, -0.5f).transform.position = new Vector3(0.5f, -0.5f, 1);
+        Gui("Highscores", out var scores).transform.position = new Vector3(0.5f, -0.5f, 1);
         scores.pixelInset = new Rect(Screen.width / -10, Screen.height / -12, Screen.width / 2.5f, Screen.height / 3);
         // The alerts start before the shop's buttons, which hide them once they have found them.
         Gui<AlreadyBoughtAlert>("MessageAlert[AlreadyBought]");
@@ -192,23 +192,18 @@ public static class Scenes
         Thing("KilledPoint#1", 0, 12, -12);
         // The player stands at a height that every enemy's attack reaches, facing down the line.
         Thing("LoadInPlayer", 0, 2, 0).AddComponent<LoadInPlayer>();
+        var lshoot = Gui<LShootButton>("LShootButtons");
+        var rshoot = Gui<RShootButton>("RShootButtons");
+        var lthrow = Gui<LThrowButton>("LThrowButtons");
+        var rthrow = Gui<RThrowButton>("RThrowButtons");
         var controls = new MonoBehaviour[]
         {
             Gui<CameraButtons>("CameraButtons"), Gui<GunSwitchButtons>("GunSwitchButtons"), Gui<KnifeSwitchButtons>("KnifeSwitchButtons"),
-            Gui<LShootButton>("LShootButtons"), Gui<RShootButton>("RShootButtons"), Gui<LThrowButton>("LThrowButtons"),
-            Gui<RThrowButton>("RThrowButtons"), Gui<ReloadButton>("ReloadButtons"),
+            lshoot, rshoot, lthrow, rthrow, Gui<ReloadButton>("ReloadButtons"),
         };
         var pause = Gui<PauseButton>("PauseButtons");
-        foreach (var shooter in controls.OfType<LShootButton>().Concat<object>(controls.OfType<RShootButton>()))
-        {
-            shooter.GetType().GetField("proj").SetValue(shooter, bullet.transform);
-            shooter.GetType().GetField("muzzelflash").SetValue(shooter, flash);
-        }
-        foreach (var thrower in controls.OfType<LThrowButton>().Concat<object>(controls.OfType<RThrowButton>()))
-        {
-            thrower.GetType().GetField("proj1").SetValue(thrower, knife.transform);
-            thrower.GetType().GetField("proj2").SetValue(thrower, stinger.transform);
-        }
+        (lshoot.proj, lshoot.muzzelflash, rshoot.proj, rshoot.muzzelflash) = (bullet.transform, flash, bullet.transform, flash);
+        (lthrow.proj1, lthrow.proj2, rthrow.proj1, rthrow.proj2) = (knife.transform, stinger.transform, knife.transform, stinger.transform);
         Thing("SpawnPoint#1", 0.5f, 2, 1);
         Thing("SpawnPoint#2", -0.5f, 2, 1);
         Thing("KnifePoint#1", 0.5f, 2, 1);

@@ -141,7 +141,7 @@ namespace UnityEngine
             foreach (var c in components)
                 for (var t = c.GetType(); t != typeof(Object); t = t.BaseType)
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if ((f.Attributes & FieldAttributes.NotSerialized) == 0)
+                        if (!f.IsDefined(typeof(NonSerializedAttribute), false))
                             f.SetValue(map[c], Remap(f.GetValue(c), map));
             if (place.HasValue)
                 (copy.transform.position, copy.transform.rotation) = place.Value;
