@@ -27,12 +27,12 @@ public class LThrowButton : MonoBehaviour
         this.guiTexture.pixelInset = rect;
         // Speed and damage come from the equipped knife. Stinger is checked second, so it wins if
         // both keys are set.
-        if (PlayerPrefs.HasKey("ThrowKnifeEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
         {
             knifeSpeed = 100;
             LoadInPlayer.knifedmg = 15;
         }
-        if (PlayerPrefs.HasKey("StingerEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("StingerEquipped"))
         {
             knifeSpeed = 75;
             LoadInPlayer.knifedmg = 30;
@@ -62,21 +62,19 @@ public class LThrowButton : MonoBehaviour
                 if (PlayerScript.knifemode == flag)
                 {
                     LThrowButton.press = true;
-                    if (PlayerPrefs.HasKey("ThrowKnifeEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+                    if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
                     {
                         knife = (Transform)Instantiate(proj1, spawnpoint.gameObject.transform.position, transform.rotation);
-                        Instantiate(Resources.Load("SFXThrow"));
+                        Instantiate(Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         // Schedules removal of a ProjectileK clone one second after the throw.
                         Destroy(GameObject.Find("ProjectileK(Clone)"), 1);
                     }
-                    if (PlayerPrefs.HasKey("StingerEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+                    if (PlayerPrefs.HasKey("StingerEquipped"))
                     {
                         knife = (Transform)Instantiate(proj2, spawnpoint.gameObject.transform.position, transform.rotation);
-                        Instantiate(Resources.Load("SFXThrow"));
+                        Instantiate(Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         Destroy(GameObject.Find("ProjectileT(Clone)"), 1);
                     }
-                    // knife stays null unless a knife key is set without Blockyman, so the
-                    // velocity line needs one of those keys.
                     knife.rigidbody.velocity = player.gameObject.transform.TransformDirection(Vector3.forward * knifeSpeed);
                     StartCoroutine(timing());
                 }
@@ -97,11 +95,11 @@ public class LThrowButton : MonoBehaviour
         yield return new WaitForSeconds(1);
         Destroy(GameObject.Find("SFXThrow(Clone)"));
         Destroy(GameObject.Find("SFXBlocky(Clone)"));
-        if (PlayerPrefs.HasKey("ThrowKnifeEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
         {
             Destroy(GameObject.Find("ProjectileK(Clone)"), 1);
         }
-        if (PlayerPrefs.HasKey("StingerEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("StingerEquipped"))
         {
             Destroy(GameObject.Find("ProjectileT(Clone)"), 1);
         }

@@ -24,12 +24,12 @@ public class RThrowButton : MonoBehaviour
         press1 = false;
         Rect rect1 = new Rect((float) (Screen.width / -2.5), (float) (Screen.height / -2.5), Screen.width / 7f, (float) (Screen.height / 4.5));
         (this.guiTexture as GUITexture).pixelInset = rect1;
-        if (PlayerPrefs.HasKey("ThrowKnifeEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
         {
             this.knifeSpeed = 100;
             LoadInPlayer.knifedmg = 15;
         }
-        if (PlayerPrefs.HasKey("StingerEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("StingerEquipped"))
         {
             this.knifeSpeed = 75;
             LoadInPlayer.knifedmg = 30;
@@ -40,8 +40,6 @@ public class RThrowButton : MonoBehaviour
     {
         var flag1 = true;
         Transform instance1 = null;
-        // For the Blockyman character no knife is spawned, so instance1 stays null and the
-        // velocity step fails.
         this.spawnpoint = GameObject.Find("KnifePoint#1");
         // The player is set only from these keys; when neither matches, it stays null.
         if (PlayerPrefs.HasKey("Blockyman"))
@@ -57,22 +55,20 @@ public class RThrowButton : MonoBehaviour
                 if (PlayerScript.knifemode == flag1)
                 {
                     RThrowButton.press1 = true;
-                    if (PlayerPrefs.HasKey("ThrowKnifeEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+                    if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
                     {
                         instance1 = (Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.proj1, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXThrow"));
+                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         // Finds a clone by name, which may be an earlier knife rather than the one
                         // just thrown.
                         UnityEngine.Object.Destroy(GameObject.Find("ProjectileK(Clone)"), 1f);
                     }
-                    if (PlayerPrefs.HasKey("StingerEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+                    if (PlayerPrefs.HasKey("StingerEquipped"))
                     {
                         instance1 = (Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.proj2, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXThrow"));
+                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         UnityEngine.Object.Destroy(GameObject.Find("ProjectileT(Clone)"), 1f);
                     }
-                    // Needs one knife key set and the Blockyman key unset; otherwise instance1 is
-                    // null.
                     instance1.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * (float) this.knifeSpeed);
                     StartCoroutine(timing());
                 }
@@ -90,9 +86,9 @@ public class RThrowButton : MonoBehaviour
         yield return (object) new WaitForSeconds(1f);
         UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("SFXThrow(Clone)"));
         UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("SFXBlocky(Clone)"));
-        if (PlayerPrefs.HasKey("ThrowKnifeEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
             UnityEngine.Object.Destroy(GameObject.Find("ProjectileK(Clone)"), 1f);
-        if (PlayerPrefs.HasKey("StingerEquipped") && !PlayerPrefs.HasKey("Blockyman"))
+        if (PlayerPrefs.HasKey("StingerEquipped"))
             UnityEngine.Object.Destroy(GameObject.Find("ProjectileT(Clone)"), 1f);
         UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.FindWithTag("Knife"), 1f);
     }

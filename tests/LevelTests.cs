@@ -91,15 +91,22 @@ public class LevelTests : Game
         Assert.True(enemy == null);
     }
 
-    [Fact]
-    public void ACrawlerDiesFromKnivesLeavingARagdollThatGoesAfterFiveSeconds()
+    [Theory]
+    [InlineData("Man", "SFXThrow(Clone)")]
+    [InlineData("Blockyman", "SFXBlocky(Clone)")]
+    public void ACrawlerDiesFromKnivesLeavingARagdollThatGoesAfterFiveSeconds(string character, string sound)
     {
-        Load("Tunnel", "Man", "ColtBlackEquipped", "StingerEquipped");
+        Load("Tunnel", character, "ColtBlackEquipped", "StingerEquipped");
         Tap("KnifeSwitchButtons");
         var crawler = Enemy(1);
         for (int i = 1; i < 7; i++)
         {
             Tap(i % 2 == 0 ? "LThrowButtons" : "RThrowButtons");
+            if (i == 1)
+            {
+                Assert.Equal(GameObject.FindWithTag("Player").transform.TransformDirection(Vector3.forward * 75), GameObject.Find("ProjectileT(Clone)").GetComponent<Rigidbody>().velocity);
+                Assert.True(Shows(sound));
+            }
             Wait(0.2f);
         }
         Assert.False(crawler == null);
@@ -183,7 +190,7 @@ public class LevelTests : Game
         Assert.True(gun.All(Shows) && !knife.Any(Shows) && Count("Gun") == 2);
         Tap("KnifeSwitchButtons");
         Assert.True(knife.All(Shows) && !gun.Any(Shows) && Count("Gun") == 0);
-        Assert.Equal("KnifeIdle", GameObject.Find("Man(Clone)").GetComponent<Animation>().playing);
+        Assert.Equal("KnifeIdle, SwitchToKnife", GameObject.Find("Man(Clone)").GetComponent<Animation>().playing);
         Tap("GunSwitchButtons");
         Assert.True(gun.All(Shows) && !knife.Any(Shows) && Count("Gun") == 2);
     }

@@ -82,9 +82,12 @@ namespace UnityEngine
         [NonSerialized]
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
-        /// <summary>The clip that the last CrossFade started.</summary>
+        /// <summary>The clip that the last CrossFade started on each layer.</summary>
         [NonSerialized]
-        internal string playing;
+        readonly SortedDictionary<int, string> layers = new SortedDictionary<int, string>();
+
+        /// <summary>Those clips in layer order.</summary>
+        internal string playing => layers.Count == 0 ? null : string.Join(", ", layers.Values);
 
         public AnimationState this[string clip]
         {
@@ -100,8 +103,7 @@ namespace UnityEngine
 
         public void CrossFade(string clip, float fadeLength)
         {
-            _ = this[clip];
-            playing = clip;
+            layers[this[clip].layer] = clip;
         }
     }
 

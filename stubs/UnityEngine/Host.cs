@@ -92,7 +92,8 @@ namespace UnityEngine
                     Send(b, "Start");
                 }
             Physics();
-            foreach (var (o, b) in Behaviours(objects))
+            // A behaviour that comes into play during this pass gets its first Update in the next frame.
+            foreach (var (o, b) in Behaviours(objects).Where(p => p.Item1.InPlay && p.Item2.enabled).ToArray())
                 if (o.InPlay && b.enabled && b.started && !b.destroyed && !o.doomed && !b.doomed)
                     Send(b, "Update");
             foreach (var c in coroutines.ToArray())
@@ -235,8 +236,8 @@ namespace UnityEngine
 
         /// <summary>
         /// What the screen shows: each active GUITexture with its texture and pixel rect, each GUIText
-        /// with its text and font, what OnGUI drew, then the other active objects with their position
-        /// and the clip that they play.
+        /// with its text and font, what OnGUI drew, then the other active objects with their position,
+        /// the clip that each animation layer last started and the material's texture offset.
         /// </summary>
         public static string Print()
         {
@@ -254,7 +255,8 @@ namespace UnityEngine
             foreach (var o in live.Where(o => o.GetComponent<GUIElement>() == null))
             {
                 var clip = o.GetComponent<Animation>()?.playing;
-                text.AppendLine(o.name + " at " + o.transform.position + (clip == null ? "" : " playing " + clip));
+                var offset = o.GetComponent<Renderer>() is Renderer r ? " offset " + r.material.offsets.GetValueOrDefault("_MainTex") : "";
+                text.AppendLine(o.name + " at " + o.transform.position + (clip == null ? "" : " playing " + clip) + offset);
             }
             return text.ToString();
         }
