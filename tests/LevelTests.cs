@@ -91,22 +91,15 @@ public class LevelTests : Game
         Assert.True(enemy == null);
     }
 
-    [Theory]
-    [InlineData("Man", "SFXThrow(Clone)")]
-    [InlineData("Blockyman", "SFXBlocky(Clone)")]
-    public void ACrawlerDiesFromKnivesLeavingARagdollThatGoesAfterFiveSeconds(string character, string sound)
+    [Fact]
+    public void ACrawlerDiesFromKnivesLeavingARagdollThatGoesAfterFiveSeconds()
     {
-        Load("Tunnel", character, "ColtBlackEquipped", "StingerEquipped");
+        Load("Tunnel", "Man", "ColtBlackEquipped", "StingerEquipped");
         Tap("KnifeSwitchButtons");
         var crawler = Enemy(1);
         for (int i = 1; i < 7; i++)
         {
             Tap(i % 2 == 0 ? "LThrowButtons" : "RThrowButtons");
-            if (i == 1)
-            {
-                Assert.Equal(GameObject.FindWithTag("Player").transform.TransformDirection(Vector3.forward * 75), GameObject.Find("ProjectileT(Clone)").GetComponent<Rigidbody>().velocity);
-                Assert.True(Shows(sound));
-            }
             Wait(0.2f);
         }
         Assert.False(crawler == null);
@@ -196,16 +189,17 @@ public class LevelTests : Game
     }
 
     [Theory]
-    [InlineData("ThrowKnifeEquipped", "ProjectileK(Clone)", 100, 15)]
-    [InlineData("StingerEquipped", "ProjectileT(Clone)", 75, 30)]
-    public void AThrowSendsTheEquippedKnifeAlongThePlayersFacing(string equipped, string knife, float speed, float damage)
+    [InlineData("Female", "ThrowKnifeEquipped", "ProjectileK(Clone)", 100, 15, "SFXThrow(Clone)")]
+    [InlineData("Female", "StingerEquipped", "ProjectileT(Clone)", 75, 30, "SFXThrow(Clone)")]
+    [InlineData("Blockyman", "StingerEquipped", "ProjectileT(Clone)", 75, 30, "SFXBlocky(Clone)")]
+    public void AThrowSendsTheEquippedKnifeAlongThePlayersFacing(string character, string equipped, string knife, float speed, float damage, string sound)
     {
-        Load("Tunnel", "Female", "ColtBlackEquipped", equipped);
+        Load("Tunnel", character, "ColtBlackEquipped", equipped);
         Tap("KnifeSwitchButtons");
         Tap("RThrowButtons");
         Assert.Equal(new Vector3(0, 0, speed), GameObject.Find(knife).GetComponent<Rigidbody>().velocity);
         Assert.Equal(damage, LoadInPlayer.knifedmg);
-        Assert.True(Shows("SFXThrow(Clone)"));
+        Assert.True(Shows(sound));
     }
 
     [Fact]
