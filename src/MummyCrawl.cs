@@ -82,7 +82,7 @@ public class MummyCrawl : MonoBehaviour
         }
         // Death is checked on any trigger contact; the hit's gameObject is destroyed this frame
         // but still non-null until frame end, so a killing hit passes.
-        if (!(hp > 0) && hit.gameObject)
+        if (!(hp > 0) && hit.gameObject && ragdoll == null)
         {
             Destroy(walker);
             EnemySpawn.killcounter++;

@@ -78,7 +78,7 @@ public class MummyStand : MonoBehaviour
             Destroy(hit.gameObject);
         }
         // A kill gives one kill, 10 money and a ragdoll at this object's pose.
-        if (!(hp > 0) && hit.gameObject)
+        if (!(hp > 0) && hit.gameObject && ragdoll == null)
         {
             Destroy(walker);
             EnemySpawn.killcounter++;

@@ -18,6 +18,7 @@ public class PauseButton : MonoBehaviour
     public GUITexture[] thegui;
     public GUITexture[] guicontrol;
     public GUIText[] guitextcontrol;
+    private bool knifepaused;
 
     public virtual void Start()
     {
@@ -56,14 +57,17 @@ public class PauseButton : MonoBehaviour
                 guitextcontrol[0].gameObject.SetActive(false);
                 guitextcontrol[1].gameObject.SetActive(false);
                 guitextcontrol[2].gameObject.SetActive(false);
-                // Both modes are cleared so pausing stops shooting and throwing.
+                // Both modes are cleared so pausing stops shooting and throwing; knifepaused
+                // remembers which one resume brings back.
                 if (PlayerScript.gunmode == flag)
                 {
                     PlayerScript.gunmode = false;
+                    knifepaused = false;
                 }
                 if (PlayerScript.knifemode == flag)
                 {
                     PlayerScript.knifemode = false;
+                    knifepaused = true;
                 }
             }
             // This check sits inside the touch loop, so resume only takes effect in a frame with
@@ -85,9 +89,9 @@ public class PauseButton : MonoBehaviour
                 guitextcontrol[1].gameObject.SetActive(true);
                 guitextcontrol[2].gameObject.SetActive(true);
                 ResumeScript.weresume = false;
-                // Resume turns gun mode on, since pause cleared it. knifemode is reached only when
-                // gunmode is already true. This branch does not restore timeScale.
-                if (!PlayerScript.gunmode)
+                // Resume turns back on the mode that pause cleared. This branch does not restore
+                // timeScale.
+                if (!knifepaused)
                 {
                     PlayerScript.gunmode = true;
                 }

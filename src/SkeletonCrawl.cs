@@ -78,7 +78,7 @@ public class SkeletonCrawl : MonoBehaviour
             Destroy(hit.gameObject);
         }
         // Kill reward is one kill, 15 money and a crawl ragdoll.
-        if (!(hp > 0) && hit.gameObject)
+        if (!(hp > 0) && hit.gameObject && ragdoll == null)
         {
             Destroy(walker);
             EnemySpawn.killcounter++;

@@ -76,7 +76,7 @@ public class SkeletonStand : MonoBehaviour
             Destroy(hit.gameObject);
         }
         // A killing hit gives one kill, 10 money and a standing ragdoll.
-        if (!(hp > 0) && hit.gameObject)
+        if (!(hp > 0) && hit.gameObject && ragdoll == null)
         {
             Destroy(walker);
             EnemySpawn.killcounter++;

@@ -86,7 +86,7 @@ public class ZombieCrawl : MonoBehaviour
             Destroy(hit.gameObject);
         }
         // A kill gives one kill, 15 money and one crawl ragdoll, guarded against repeats.
-        if (!(hp > 0) && hit.gameObject)
+        if (!(hp > 0) && hit.gameObject && ragdoll == null)
         {
             Destroy(walker);
             EnemySpawn.killcounter++;

@@ -85,7 +85,7 @@ public class ZombieStand : MonoBehaviour
             Destroy(hit.gameObject);
         }
         // A kill gives one kill, 10 money and one standing ragdoll.
-        if (!(hp > 0) && hit.gameObject)
+        if (!(hp > 0) && hit.gameObject && ragdoll == null)
         {
             Destroy(walker);
             EnemySpawn.killcounter++;

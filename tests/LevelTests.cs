@@ -196,8 +196,11 @@ public class LevelTests : Game
     {
         Load("Tunnel", character, "ColtBlackEquipped", equipped);
         Tap("KnifeSwitchButtons");
+        Tap("LThrowButtons");
         Tap("RThrowButtons");
-        Assert.Equal(new Vector3(0, 0, speed), GameObject.Find(knife).GetComponent<Rigidbody>().velocity);
+        var knives = GameObject.FindGameObjectsWithTag("Knife");
+        Assert.Equal(2, knives.Length);
+        Assert.All(knives, k => Assert.Equal((knife, new Vector3(0, 0, speed)), (k.name, k.GetComponent<Rigidbody>().velocity)));
         Assert.Equal(damage, LoadInPlayer.knifedmg);
         Assert.True(Shows(sound));
     }
