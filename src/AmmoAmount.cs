@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows the ammo count as GUI text and swaps its font by screen size. Requires a GUIText on the
