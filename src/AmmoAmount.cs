@@ -41,20 +41,20 @@ public class AmmoAmount : MonoBehaviour
         // check.
         if (Screen.width <= 320 && Screen.height <= 240)
         {
-            this.guiText.font = ((Resources.Load("Coalition_v4", typeof(Font)) as Font) as Font);
+            this.guiText.font = Resources.Load("Coalition_v4", typeof(Font)) as Font;
         }
         else
         {
             // A 400x240 screen gets the same font as 320x240.
             if (Screen.width <= 400 && Screen.height <= 240)
             {
-                this.guiText.font = ((Resources.Load("Coalition_v4", typeof(Font)) as Font) as Font);
+                this.guiText.font = Resources.Load("Coalition_v4", typeof(Font)) as Font;
             }
             else
             {
                 if (Screen.width <= 480 && Screen.height <= 320)
                 {
-                    this.guiText.font = ((Resources.Load("Coalition_v4", typeof(Font)) as Font) as Font);
+                    this.guiText.font = Resources.Load("Coalition_v4", typeof(Font)) as Font;
                 }
                 else
                 {
@@ -62,31 +62,31 @@ public class AmmoAmount : MonoBehaviour
                     // size that does.
                     if (Screen.width <= 640 && Screen.height <= 360)
                     {
-                        this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                        this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                     }
                     else
                     {
                         if (Screen.width <= 640 && Screen.height <= 480)
                         {
-                            this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                         }
                         else
                         {
                             if (Screen.width <= 800 && Screen.height <= 480)
                             {
-                                this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                             }
                             else
                             {
                                 if (Screen.width <= 854 && Screen.height <= 480)
                                 {
-                                    this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                    this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                 }
                                 else
                                 {
                                     if (Screen.width <= 800 && Screen.height <= 600)
                                     {
-                                        this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                        this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                     }
                                     else
                                     {
@@ -94,56 +94,56 @@ public class AmmoAmount : MonoBehaviour
                                         // when height is 480 or less.
                                         if (Screen.width <= 1024 && Screen.height <= 480)
                                         {
-                                            this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                         }
                                         else
                                         {
                                             if (Screen.width <= 960 && Screen.height <= 540)
                                             {
-                                                this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                                this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                             }
                                             else
                                             {
                                                 if (Screen.width <= 960 && Screen.height <= 640)
                                                 {
-                                                    this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                                    this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                                 }
                                                 else
                                                 {
                                                     if (Screen.width <= 1024 && Screen.height <= 600)
                                                     {
-                                                        this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                                        this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                                     }
                                                     else
                                                     {
                                                         if (Screen.width <= 1024 && Screen.height <= 768)
                                                         {
-                                                            this.guiText.font = ((Resources.Load("Coalition_v3", typeof(Font)) as Font) as Font);
+                                                            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
                                                         }
                                                         else
                                                         {
                                                             // At 1280x720 and above, the v2 font is used.
                                                             if (Screen.width <= 1280 && Screen.height <= 720)
                                                             {
-                                                                this.guiText.font = ((Resources.Load("Coalition_v2", typeof(Font)) as Font) as Font);
+                                                                this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
                                                             }
                                                             else
                                                             {
                                                                 if (Screen.width <= 1280 && Screen.height <= 768)
                                                                 {
-                                                                    this.guiText.font = ((Resources.Load("Coalition_v2", typeof(Font)) as Font) as Font);
+                                                                    this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
                                                                 }
                                                                 else
                                                                 {
                                                                     if (Screen.width <= 1280 && Screen.height <= 800)
                                                                     {
-                                                                        this.guiText.font = ((Resources.Load("Coalition_v2", typeof(Font)) as Font) as Font);
+                                                                        this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
                                                                     }
                                                                     else
                                                                     {
                                                                         // Every size not matched above, including larger
                                                                         // screens, falls back to v2.
-                                                                        this.guiText.font = ((Resources.Load("Coalition_v2", typeof(Font)) as Font) as Font);
+                                                                        this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
                                                                     }
                                                                 }
                                                             }

@@ -28,10 +28,10 @@ public class AnimateTexture : MonoBehaviour
         int num1 = (int) ((double) Time.time * (double) framesPerSecond);
         // Wraps around the sheet. At 3.5 s and 10 fps this is frame 35, which becomes 11 of 24.
         int num2 = num1 % (uvAnimationTileX * uvAnimationTileY);
-        Vector2 vector2_1 = new Vector2(1f / (float) uvAnimationTileX, 1f / (float) uvAnimationTileY);
+        Vector2 vector2_1 = new Vector2(1f / uvAnimationTileX, 1f / uvAnimationTileY);
         // Rows count from the top, while UV y starts at the bottom, so y is flipped. With one row,
         // y is 1 - 1 - 0 = 0 and frame 11 sits at x = 11/24.
-        Vector2 vector2_2 = new Vector2((float) (num2 % uvAnimationTileX) * vector2_1.x, 1f - vector2_1.y - (float) (num2 / uvAnimationTileX) * vector2_1.y);
+        Vector2 vector2_2 = new Vector2((num2 % uvAnimationTileX) * vector2_1.x, 1f - vector2_1.y - (num2 / uvAnimationTileX) * vector2_1.y);
         // Going through renderer.material gives this renderer its own material copy.
         this.renderer.material.SetTextureOffset("_MainTex", vector2_2);
         this.renderer.material.SetTextureScale("_MainTex", vector2_1);

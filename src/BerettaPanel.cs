@@ -21,8 +21,8 @@ public class BerettaPanel : MonoBehaviour
 	{
 		// Places the panel just left of and below centre: on 1280x720 this gives x = -128, y =
 		// -72, w = 160, h = 144.
-		Rect rect = new Rect((float)(Screen.width / -10), (float)(Screen.height / -10), (float)(Screen.width / 8), (float)(Screen.height / 5));
-		((Component)this).guiTexture.pixelInset = rect;
+		Rect rect = new Rect(Screen.width / -10, Screen.height / -10, Screen.width / 8, Screen.height / 5);
+		this.guiTexture.pixelInset = rect;
 		// Starts unselected so a previous scene's choice is not carried over.
 		BerettaPanel.berrettaselected = false;
 	}
@@ -36,7 +36,7 @@ public class BerettaPanel : MonoBehaviour
 			Touch touch = Input.GetTouch(i);
 			// Only the first frame of a touch counts, so a held finger does not reselect every
 			// frame.
-			bool tapped = touch.phase == TouchPhase.Began && ((GUIElement)((Component)this).guiTexture).HitTest((Vector3)touch.position);
+			bool tapped = touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position);
 			bool hit = tapped;
 			if (hit)
 			{

@@ -20,8 +20,8 @@ public class BldyGoldRevolverPanel : MonoBehaviour
 	public void Start()
 	{
 		// Sits right of centre: on 1280x720 this gives x ~449.1, y = -72, w = 160, h = 144.
-		Rect rect = new Rect((float)Screen.width / 2.85f, (float)(Screen.height / -10), (float)(Screen.width / 8), (float)(Screen.height / 5));
-		((Component)this).guiTexture.pixelInset = rect;
+		Rect rect = new Rect(Screen.width / 2.85f, Screen.height / -10, Screen.width / 8, Screen.height / 5);
+		this.guiTexture.pixelInset = rect;
 		BldyGoldRevolverPanel.gldrevolveselected = false;
 	}
 
@@ -33,7 +33,7 @@ public class BldyGoldRevolverPanel : MonoBehaviour
 		{
 			Touch touch = Input.GetTouch(i);
 			// Only the touch-began phase is taken, so one tap sets the flag once.
-			bool tapped = touch.phase == TouchPhase.Began && ((GUIElement)((Component)this).guiTexture).HitTest((Vector3)touch.position);
+			bool tapped = touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position);
 			bool hit = tapped;
 			if (hit)
 			{

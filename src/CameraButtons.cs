@@ -29,7 +29,7 @@ public class CameraButtons : MonoBehaviour
         point4 = GameObject.Find("CamPoint#4");
         death = GameObject.Find("KilledPoint#1");
         touchCount = 1;
-        ((SplashScreen)(Camera.main.GetComponent(typeof(SplashScreen)) as SplashScreen)).enabled = false;
+        (Camera.main.GetComponent(typeof(SplashScreen)) as SplashScreen).enabled = false;
         // A negative y divisor puts the button below the centre: at 720 high, y is about -167.
         Rect rect = new Rect((Screen.width / 2.6f), (Screen.height / -4.3f), (Screen.width / 12), (Screen.height / 8));
         this.guiTexture.pixelInset = rect;

@@ -57,7 +57,7 @@ public class EnemySpawn : MonoBehaviour
         // Both arrays must be non-empty; the int Range excludes the upper bound, so every index is
         // valid.
         Transform point = spawning[UnityEngine.Random.Range(0, spawning.Length)];
-        Instantiate((UnityEngine.Object)enemies[UnityEngine.Random.Range(0, ((Array)enemies).Length)], point.transform.position, point.transform.rotation);
+        Instantiate(enemies[UnityEngine.Random.Range(0, enemies.Length)], point.transform.position, point.transform.rotation);
         // Restarting the coroutine is what keeps spawning going; without it only one enemy would
         // appear.
         StartCoroutine("Do");

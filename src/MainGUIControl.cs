@@ -39,7 +39,7 @@ public class MainGUIControl : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
-		((Behaviour)((Component)Camera.main).GetComponent<SplashScreen>()).enabled = false;
+		Camera.main.GetComponent<SplashScreen>().enabled = false;
 		MainGUIControl.moveon = false;
 		MainGUIControl.maptime = false;
 		MainGUIControl.thisworkplease = false;

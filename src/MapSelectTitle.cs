@@ -14,8 +14,8 @@ public class MapSelectTitle : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
-		Rect rect = new Rect((float)(Screen.width / -11), (float)Screen.height / -2.25f, (float)(Screen.width / 5), (float)(Screen.height / 10));
-		((Component)this).guiTexture.pixelInset = rect;
+		Rect rect = new Rect(Screen.width / -11, Screen.height / -2.25f, Screen.width / 5, Screen.height / 10);
+		this.guiTexture.pixelInset = rect;
 	}
 
     public virtual void Main()

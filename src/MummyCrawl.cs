@@ -33,12 +33,12 @@ public class MummyCrawl : MonoBehaviour
     public virtual void Update()
     {
         // If the player is gone, this enemy removes itself on the next frame.
-        other = (GameObject)GameObject.FindWithTag("Player");
+        other = GameObject.FindWithTag("Player");
         if (other == null)
             Destroy(gameObject);
         else
         {
-            float distance = (float)Vector3.Distance(other.gameObject.transform.position, transform.position);
+            float distance = Vector3.Distance(other.gameObject.transform.position, transform.position);
             if (!(distance >= 3))
             {
                 animation.CrossFade("CrawlingAttk");
@@ -90,7 +90,7 @@ public class MummyCrawl : MonoBehaviour
             // Guards against a second ragdoll if another contact arrives before the walker is
             // actually destroyed.
             if (ragdoll == null)
-                ragdoll = Instantiate((Object)Resources.Load("MCrawl"), transform.position, transform.rotation) as GameObject;
+                ragdoll = Instantiate(Resources.Load("MCrawl"), transform.position, transform.rotation) as GameObject;
         }
     }
 

@@ -31,12 +31,12 @@ public class MummyStand : MonoBehaviour
 
     public virtual void Update()
     {
-        other = (GameObject)GameObject.FindWithTag("Player");
+        other = GameObject.FindWithTag("Player");
         if (other == null)
             Destroy(gameObject);
         else
         {
-            float distance = (float)Vector3.Distance(other.gameObject.transform.position, transform.position);
+            float distance = Vector3.Distance(other.gameObject.transform.position, transform.position);
             if (!(distance >= 1.5f))
             {
                 animation.CrossFade("StandAttk");
@@ -84,7 +84,7 @@ public class MummyStand : MonoBehaviour
             EnemySpawn.killcounter++;
             MoneyControl.moneycounter += 10;
             if (ragdoll == null)
-                ragdoll = Instantiate((Object)Resources.Load("MStand"), transform.position, transform.rotation) as GameObject;
+                ragdoll = Instantiate(Resources.Load("MStand"), transform.position, transform.rotation) as GameObject;
         }
     }
 

@@ -18,8 +18,8 @@ public class OfficeMapSelection : MonoBehaviour
 	{
 		// Centres the button slightly left of middle. On 1280x720 this gives x = -8, y = -144, w
 		// ~365.7, h = 288.
-		Rect rect = new Rect((float)(Screen.width / -150), (float)(Screen.height / -5), (float)Screen.width / 3.5f, (float)Screen.height / 2.5f);
-		((Component)this).guiTexture.pixelInset = rect;
+		Rect rect = new Rect(Screen.width / -150, Screen.height / -5, Screen.width / 3.5f, Screen.height / 2.5f);
+		this.guiTexture.pixelInset = rect;
 	}
 
 	public void Update()
@@ -27,7 +27,7 @@ public class OfficeMapSelection : MonoBehaviour
 		for (int i = 0; i < Input.touchCount; i++)
 		{
 			Touch touch = Input.GetTouch(i);
-			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 			{
 				this.touchCount++;
 				Application.LoadLevel("Office");

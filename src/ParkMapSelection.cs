@@ -15,8 +15,8 @@ public class ParkMapSelection : MonoBehaviour
 	{
 		// Width and height match the other map buttons; x = -320 on a 1280 wide screen puts it
 		// left of the office button.
-		Rect rect = new Rect((float)(Screen.width / -4), (float)(Screen.height / -5), (float)Screen.width / 3.5f, (float)Screen.height / 2.5f);
-		((Component)this).guiTexture.pixelInset = rect;
+		Rect rect = new Rect(Screen.width / -4, Screen.height / -5, Screen.width / 3.5f, Screen.height / 2.5f);
+		this.guiTexture.pixelInset = rect;
 	}
 
 	public void Update()
@@ -24,7 +24,7 @@ public class ParkMapSelection : MonoBehaviour
 		for (int i = 0; i < Input.touchCount; i++)
 		{
 			Touch touch = Input.GetTouch(i);
-			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 			{
 				this.touchCount++;
 				Application.LoadLevel("Park");

@@ -133,19 +133,19 @@ public class PlayerScript : MonoBehaviour
             Reloadz();
             if (PlayerPrefs.HasKey("DesertEagleBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
             {
-                Instantiate((Object)Resources.Load("SFXReloadDE"));
+                Instantiate(Resources.Load("SFXReloadDE"));
             }
             if (PlayerPrefs.HasKey("DesertEagleGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
             {
-                Instantiate((Object)Resources.Load("SFXReloadDE"));
+                Instantiate(Resources.Load("SFXReloadDE"));
             }
             if (PlayerPrefs.HasKey("ColtBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
             {
-                Instantiate((Object)Resources.Load("SFXReloadClt"));
+                Instantiate(Resources.Load("SFXReloadClt"));
             }
             if (PlayerPrefs.HasKey("ColtGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
             {
-                Instantiate((Object)Resources.Load("SFXReloadClt"));
+                Instantiate(Resources.Load("SFXReloadClt"));
             }
         }
     }

@@ -30,7 +30,7 @@ public class RShootButton : MonoBehaviour
         // Placement scales with the screen. At 1280x720 the inset is x = -512, y = -288, width
         // about 183, height 160.
         Rect rect1 = new Rect((float)(Screen.width / -2.5), (float)(Screen.height / -2.5), Screen.width / 7f, (float)(Screen.height / 4.5));
-        (this.guiTexture as GUITexture).pixelInset = rect1;
+        this.guiTexture.pixelInset = rect1;
     }
 
     public virtual void Update()
@@ -52,15 +52,15 @@ public class RShootButton : MonoBehaviour
             Touch touch = Input.GetTouch(index);
             // Only the Began phase counts, so a held finger fires once per tap, not once per
             // frame.
-            if (touch.phase == TouchPhase.Began && (this.guiTexture as GUITexture).HitTest((Vector3)touch.position))
+            if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
             {
                 ++this.touchCount;
                 // Shots are blocked while a reload is running.
                 if (PlayerScript.gunmode == flag1 && !ReloadButton.relod)
                 {
                     pressed1 = true;
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)this.muzzelflash, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
-                    instance1 = (Transform)UnityEngine.Object.Instantiate((UnityEngine.Object) this.proj, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                    UnityEngine.Object.Instantiate(this.muzzelflash, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                    instance1 = (Transform)UnityEngine.Object.Instantiate(this.proj, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
                     // Direction comes from the player's forward axis, not from the button's
                     // rotation that was used to spawn the projectile.
                     instance1.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * this.bulletSpeed);
@@ -68,25 +68,25 @@ public class RShootButton : MonoBehaviour
                     // Each gun key adds its own sound; if several gun keys are set, several sounds
                     // play at once. The Blockyman character always uses its own sound.
                     if (PlayerPrefs.HasKey("DesertEagleBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootDE"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootDE"));
                     if (PlayerPrefs.HasKey("DesertEagleGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootDE"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootDE"));
                     if (PlayerPrefs.HasKey("BerrettaOriginalEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootBer"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootBer"));
                     if (PlayerPrefs.HasKey("BerrettaRedEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootBer"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootBer"));
                     if (PlayerPrefs.HasKey("ColtBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootClt"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootClt"));
                     if (PlayerPrefs.HasKey("ColtGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootClt"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootClt"));
                     if (PlayerPrefs.HasKey("RevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootRev"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootRev"));
                     if (PlayerPrefs.HasKey("BGRevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootRev"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootRev"));
                     if (PlayerPrefs.HasKey("UnknownEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXShootUnk"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXShootUnk"));
                     if (PlayerPrefs.HasKey("Blockyman"))
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXBlocky"));
+                        UnityEngine.Object.Instantiate(Resources.Load("SFXBlocky"));
                 }
             }
             else
@@ -101,27 +101,27 @@ public class RShootButton : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator timing()
     {
-        yield return (object) new WaitForSeconds(1f);
-        UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("ProjectileB(Clone)"), 1f);
+        yield return new WaitForSeconds(1f);
+        UnityEngine.Object.Destroy(GameObject.Find("ProjectileB(Clone)"), 1f);
         if (PlayerPrefs.HasKey("DesertEagleBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootDE(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootDE(Clone)"));
         if (PlayerPrefs.HasKey("DesertEagleGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootDE(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootDE(Clone)"));
         if (PlayerPrefs.HasKey("BerrettaOriginalEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootBer(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootBer(Clone)"));
         if (PlayerPrefs.HasKey("BerrettaRedEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootBer(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootBer(Clone)"));
         if (PlayerPrefs.HasKey("ColtBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootClt(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootClt(Clone)"));
         if (PlayerPrefs.HasKey("ColtGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootClt(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootClt(Clone)"));
         if (PlayerPrefs.HasKey("RevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootRev(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootRev(Clone)"));
         if (PlayerPrefs.HasKey("BGRevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootRev(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootRev(Clone)"));
         if (PlayerPrefs.HasKey("UnknownEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXShootUnk(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXShootUnk(Clone)"));
         if (PlayerPrefs.HasKey("Blockyman"))
-            UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXBlocky(Clone)"));
+            UnityEngine.Object.Destroy(GameObject.Find("SFXBlocky(Clone)"));
     }
 }

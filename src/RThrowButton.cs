@@ -23,7 +23,7 @@ public class RThrowButton : MonoBehaviour
         // are set, the Stinger values win because they are applied second.
         press1 = false;
         Rect rect1 = new Rect((float) (Screen.width / -2.5), (float) (Screen.height / -2.5), Screen.width / 7f, (float) (Screen.height / 4.5));
-        (this.guiTexture as GUITexture).pixelInset = rect1;
+        this.guiTexture.pixelInset = rect1;
         if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
         {
             this.knifeSpeed = 100;
@@ -49,7 +49,7 @@ public class RThrowButton : MonoBehaviour
         for (int index = 0; index < Input.touchCount; ++index)
         {
             Touch touch = Input.GetTouch(index);
-            if (touch.phase == TouchPhase.Began && (this.guiTexture as GUITexture).HitTest((Vector3)touch.position))
+            if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
             {
                 ++this.touchCount;
                 if (PlayerScript.knifemode == flag1)
@@ -57,19 +57,19 @@ public class RThrowButton : MonoBehaviour
                     RThrowButton.press1 = true;
                     if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
                     {
-                        instance1 = (Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.proj1, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
+                        instance1 = (Transform)UnityEngine.Object.Instantiate(this.proj1, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                        UnityEngine.Object.Instantiate(Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         // Finds a clone by name, which may be an earlier knife rather than the one
                         // just thrown.
                         UnityEngine.Object.Destroy(GameObject.Find("ProjectileK(Clone)"), 1f);
                     }
                     if (PlayerPrefs.HasKey("StingerEquipped"))
                     {
-                        instance1 = (Transform)UnityEngine.Object.Instantiate((UnityEngine.Object)this.proj2, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
+                        instance1 = (Transform)UnityEngine.Object.Instantiate(this.proj2, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                        UnityEngine.Object.Instantiate(Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         UnityEngine.Object.Destroy(GameObject.Find("ProjectileT(Clone)"), 1f);
                     }
-                    instance1.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * (float) this.knifeSpeed);
+                    instance1.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * this.knifeSpeed);
                     StartCoroutine(timing());
                 }
             }
@@ -83,13 +83,13 @@ public class RThrowButton : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator timing()
     {
-        yield return (object) new WaitForSeconds(1f);
-        UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("SFXThrow(Clone)"));
-        UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("SFXBlocky(Clone)"));
+        yield return new WaitForSeconds(1f);
+        UnityEngine.Object.Destroy(GameObject.Find("SFXThrow(Clone)"));
+        UnityEngine.Object.Destroy(GameObject.Find("SFXBlocky(Clone)"));
         if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
             UnityEngine.Object.Destroy(GameObject.Find("ProjectileK(Clone)"), 1f);
         if (PlayerPrefs.HasKey("StingerEquipped"))
             UnityEngine.Object.Destroy(GameObject.Find("ProjectileT(Clone)"), 1f);
-        UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.FindWithTag("Knife"), 1f);
+        UnityEngine.Object.Destroy(GameObject.FindWithTag("Knife"), 1f);
     }
 }

@@ -16,8 +16,8 @@ public class ReloadButton : MonoBehaviour
     public virtual void Start()
     {
         // At 1280x720 the inset is about x = 502, y = -313, width 106, height 90.
-        Rect rect1 = new Rect((float)(Screen.width / 2.55), (float)(Screen.height / -2.3), (float)(Screen.width / 12), (float)(Screen.height / 8));
-        (this.guiTexture as GUITexture).pixelInset = rect1;
+        Rect rect1 = new Rect((float)(Screen.width / 2.55), (float)(Screen.height / -2.3), Screen.width / 12, Screen.height / 8);
+        this.guiTexture.pixelInset = rect1;
         ReloadButton.relod = false;
     }
 
@@ -28,36 +28,36 @@ public class ReloadButton : MonoBehaviour
         {
             Touch touch = Input.GetTouch(index);
             // A full magazine ignores taps, so no sound plays and no timer starts.
-            if (touch.phase == TouchPhase.Began && (this.guiTexture as GUITexture).HitTest((Vector3)touch.position) && (double) AmmoAmount.ammono < (double) LoadInPlayer.maxammo)
+            if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position) && AmmoAmount.ammono < LoadInPlayer.maxammo)
             {
                 ++this.touchCount;
                 ReloadButton.relod = true;
                 // Starts after relod is set, because the coroutine checks the flag before waiting.
                 StartCoroutine(timing());
                 if (PlayerPrefs.HasKey("DesertEagleBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadDE"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadDE"));
                 if (PlayerPrefs.HasKey("DesertEagleGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadDE"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadDE"));
                 if (PlayerPrefs.HasKey("BerrettaOriginalEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadBer"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadBer"));
                 if (PlayerPrefs.HasKey("BerrettaRedEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadBer"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadBer"));
                 if (PlayerPrefs.HasKey("ColtBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadClt"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadClt"));
                 if (PlayerPrefs.HasKey("ColtGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadClt"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadClt"));
                 if (PlayerPrefs.HasKey("RevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadRev"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadRev"));
                 if (PlayerPrefs.HasKey("BGRevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadRev"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadRev"));
                 if (PlayerPrefs.HasKey("UnknownEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadUnk"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadUnk"));
                 // The Blockyman character plays its own sound plus the Colt reload sound, and both
                 // are removed later.
                 if (PlayerPrefs.HasKey("Blockyman"))
                 {
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXBlocky"));
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("SFXReloadClt"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXBlocky"));
+                    UnityEngine.Object.Instantiate(Resources.Load("SFXReloadClt"));
                 }
             }
         }
@@ -76,29 +76,29 @@ public class ReloadButton : MonoBehaviour
         bool flag1 = true;
         if (ReloadButton.relod == flag1)
         {
-            yield return (object) new WaitForSeconds(1.7f);
+            yield return new WaitForSeconds(1.7f);
             if (PlayerPrefs.HasKey("DesertEagleBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadDE(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadDE(Clone)"));
             if (PlayerPrefs.HasKey("DesertEagleGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadDE(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadDE(Clone)"));
             if (PlayerPrefs.HasKey("BerrettaOriginalEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadBer(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadBer(Clone)"));
             if (PlayerPrefs.HasKey("BerrettaRedEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadBer(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadBer(Clone)"));
             if (PlayerPrefs.HasKey("ColtBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadClt(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadClt(Clone)"));
             if (PlayerPrefs.HasKey("ColtGoldEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadClt(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadClt(Clone)"));
             if (PlayerPrefs.HasKey("RevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadRev(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadRev(Clone)"));
             if (PlayerPrefs.HasKey("BGRevolverEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadRev(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadRev(Clone)"));
             if (PlayerPrefs.HasKey("UnknownEquipped") && !PlayerPrefs.HasKey("Blockyman"))
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadUnk(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadUnk(Clone)"));
             if (PlayerPrefs.HasKey("Blockyman"))
             {
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXBlocky(Clone)"));
-                UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("SFXReloadClt(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXBlocky(Clone)"));
+                UnityEngine.Object.Destroy(GameObject.Find("SFXReloadClt(Clone)"));
             }
             ReloadButton.relod = false;
         }

@@ -17,8 +17,8 @@ public class ResumeScript : MonoBehaviour
     public virtual void Start()
     {
         // At 1280x720 the inset is about x = -85, y = 144, width 256, height 72.
-        Rect rect1 = new Rect((float)(Screen.width / -15), (float)(Screen.height / 5), (float)(Screen.width / 5), (float)(Screen.height / 10));
-        (this.guiTexture as GUITexture).pixelInset = rect1;
+        Rect rect1 = new Rect(Screen.width / -15, Screen.height / 5, Screen.width / 5, Screen.height / 10);
+        this.guiTexture.pixelInset = rect1;
         ResumeScript.weresume = false;
     }
 
@@ -27,7 +27,7 @@ public class ResumeScript : MonoBehaviour
         for (int index = 0; index < Input.touchCount; ++index)
         {
             Touch touch = Input.GetTouch(index);
-            if (touch.phase == TouchPhase.Began && (this.guiTexture as GUITexture).HitTest((Vector3)touch.position))
+            if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
             {
                 ++this.touchCount;
                 StartCoroutine(timed());
@@ -44,7 +44,7 @@ public class ResumeScript : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator timed()
     {
-        yield return (object) new WaitForSeconds(0.2f);
-        (this.guiTexture as GUITexture).texture = (Texture) this.oldd;
+        yield return new WaitForSeconds(0.2f);
+        this.guiTexture.texture = this.oldd;
     }
 }

@@ -9,7 +9,7 @@ public class Scorer : MonoBehaviour
 {
     public virtual void Start()
     {
-        (this.guiText as GUIText).pixelOffset = new Vector2((float)(Screen.width / 23), (float)Screen.height / 2.4f);
+        this.guiText.pixelOffset = new Vector2(Screen.width / 23, Screen.height / 2.4f);
     }
 
     /// <summary>
@@ -18,43 +18,43 @@ public class Scorer : MonoBehaviour
     public virtual void Update()
     {
         string str1 = EnemySpawn.highscorecounter.ToString();
-        (this.guiText as GUIText).text = str1;
+        this.guiText.text = str1;
         // Checked in order, first match wins. The largest screens get Coalition_v2, mid sizes up
         // to 1024x768 get v3, and the smallest get v4. Both width and height must fit, so a
         // portrait screen can fall into a later branch.
         if (Screen.width <= 320 && Screen.height <= 240)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v4", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v4", typeof(Font)) as Font;
         else if (Screen.width <= 400 && Screen.height <= 240)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v4", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v4", typeof(Font)) as Font;
         else if (Screen.width <= 480 && Screen.height <= 320)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v4", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v4", typeof(Font)) as Font;
         else if (Screen.width <= 640 && Screen.height <= 360)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 640 && Screen.height <= 480)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 800 && Screen.height <= 480)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 854 && Screen.height <= 480)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 800 && Screen.height <= 600)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 1024 && Screen.height <= 480)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 960 && Screen.height <= 540)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 960 && Screen.height <= 640)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 1024 && Screen.height <= 600)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 1024 && Screen.height <= 768)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v3", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v3", typeof(Font)) as Font;
         else if (Screen.width <= 1280 && Screen.height <= 720)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v2", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
         else if (Screen.width <= 1280 && Screen.height <= 768)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v2", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
         else if (Screen.width <= 1280 && Screen.height <= 800)
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v2", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
         else
-            (this.guiText as GUIText).font = (Font)Resources.Load("Coalition_v2", typeof(Font)) as Font;
+            this.guiText.font = Resources.Load("Coalition_v2", typeof(Font)) as Font;
     }
 }

@@ -31,12 +31,12 @@ public class SkeletonCrawl : MonoBehaviour
 
     public virtual void Update()
     {
-        other = (GameObject)GameObject.FindWithTag("Player");
+        other = GameObject.FindWithTag("Player");
         if (other == null)
             Destroy(gameObject);
         else
         {
-            float distance = (float)Vector3.Distance(other.gameObject.transform.position, transform.position);
+            float distance = Vector3.Distance(other.gameObject.transform.position, transform.position);
             if (!(distance >= 2.5f))
             {
                 animation.CrossFade("CrawlingAttk");
@@ -84,7 +84,7 @@ public class SkeletonCrawl : MonoBehaviour
             EnemySpawn.killcounter++;
             MoneyControl.moneycounter += 15;
             if (ragdoll == null)
-                ragdoll = Instantiate((Object)Resources.Load("SCrawl"), transform.position, transform.rotation) as GameObject;
+                ragdoll = Instantiate(Resources.Load("SCrawl"), transform.position, transform.rotation) as GameObject;
         }
     }
 

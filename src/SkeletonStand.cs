@@ -32,12 +32,12 @@ public class SkeletonStand : MonoBehaviour
 
     public virtual void Update()
     {
-        other = (GameObject)GameObject.FindWithTag("Player");
+        other = GameObject.FindWithTag("Player");
         if (other == null)
             Destroy(gameObject);
         else
         {
-            float distance = (float)Vector3.Distance(other.gameObject.transform.position, transform.position);
+            float distance = Vector3.Distance(other.gameObject.transform.position, transform.position);
             // Between 2 and 6 units the attack clip plays while the enemy keeps advancing.
             if (!(distance >= 6))
                 animation.CrossFade("StandAttk");
@@ -82,7 +82,7 @@ public class SkeletonStand : MonoBehaviour
             EnemySpawn.killcounter++;
             MoneyControl.moneycounter += 10;
             if (ragdoll == null)
-                ragdoll = Instantiate((Object)Resources.Load("SStand"), transform.position, transform.rotation) as GameObject;
+                ragdoll = Instantiate(Resources.Load("SStand"), transform.position, transform.rotation) as GameObject;
         }
     }
 

@@ -14,8 +14,8 @@ public class StadiumMapSelection : MonoBehaviour
 	public void Start()
 	{
 		// A positive x offset puts this button right of centre; on 1280 wide, x ~304.8.
-		Rect rect = new Rect((float)Screen.width / 4.2f, (float)(Screen.height / -5), (float)Screen.width / 3.5f, (float)Screen.height / 2.5f);
-		((Component)this).guiTexture.pixelInset = rect;
+		Rect rect = new Rect(Screen.width / 4.2f, Screen.height / -5, Screen.width / 3.5f, Screen.height / 2.5f);
+		this.guiTexture.pixelInset = rect;
 	}
 
 	public void Update()
@@ -23,7 +23,7 @@ public class StadiumMapSelection : MonoBehaviour
 		for (int i = 0; i < Input.touchCount; i++)
 		{
 			Touch touch = Input.GetTouch(i);
-			if (touch.phase == TouchPhase.Began && ((Component)this).guiTexture.HitTest(touch.position))
+			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 			{
 				this.touchCount++;
 				Application.LoadLevel("Stadium");

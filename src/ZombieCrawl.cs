@@ -37,12 +37,12 @@ public class ZombieCrawl : MonoBehaviour
 
     public virtual void Update()
     {
-        other = (GameObject)GameObject.FindWithTag("Player");
+        other = GameObject.FindWithTag("Player");
         if (other == null)
             Destroy(gameObject);
         else
         {
-            float distance = (float)Vector3.Distance(other.gameObject.transform.position, transform.position);
+            float distance = Vector3.Distance(other.gameObject.transform.position, transform.position);
             // The attack, player destruction and speed reset happen on the same frame the player
             // comes within 3 units.
             if (!(distance >= 3))
@@ -92,7 +92,7 @@ public class ZombieCrawl : MonoBehaviour
             EnemySpawn.killcounter++;
             MoneyControl.moneycounter += 15;
             if (ragdoll == null)
-                ragdoll = Instantiate((Object)Resources.Load("ZCrawl"), transform.position, transform.rotation) as GameObject;
+                ragdoll = Instantiate(Resources.Load("ZCrawl"), transform.position, transform.rotation) as GameObject;
         }
     }
 

@@ -37,12 +37,12 @@ public class ZombieStand : MonoBehaviour
 
     public virtual void Update()
     {
-        other = (GameObject)GameObject.FindWithTag("Player");
+        other = GameObject.FindWithTag("Player");
         if (other == null)
             Destroy(gameObject);
         else
         {
-            float distance = (float)Vector3.Distance(other.gameObject.transform.position, transform.position);
+            float distance = Vector3.Distance(other.gameObject.transform.position, transform.position);
             // Within 2 units the attack plays and the player object is destroyed in the same
             // frame.
             if (!(distance >= 2))
@@ -91,7 +91,7 @@ public class ZombieStand : MonoBehaviour
             EnemySpawn.killcounter++;
             MoneyControl.moneycounter += 10;
             if (ragdoll == null)
-                ragdoll = Instantiate((Object)Resources.Load("ZStand"), transform.position, transform.rotation) as GameObject;
+                ragdoll = Instantiate(Resources.Load("ZStand"), transform.position, transform.rotation) as GameObject;
         }
     }
 

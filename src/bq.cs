@@ -10,7 +10,7 @@ public class bq : MonoBehaviour
     public virtual void Start()
     {
         // At 1280x720 the inset is x = -80, y about 262, width about 711, height 90.
-        Rect rect1 = new Rect((float)(Screen.width / -16), Screen.height / 2.75f, (float)Screen.width / 1.8f, (float)(Screen.height / 8));
-        (this.guiTexture as GUITexture).pixelInset = rect1;
+        Rect rect1 = new Rect(Screen.width / -16, Screen.height / 2.75f, Screen.width / 1.8f, Screen.height / 8);
+        this.guiTexture.pixelInset = rect1;
     }
 }
