@@ -29,7 +29,6 @@ public class BerettaPanel : MonoBehaviour
 
 	public void Update()
 	{
-		bool on = true;
 		int i = 0;
 		while (i < Input.touchCount)
 		{
@@ -37,8 +36,7 @@ public class BerettaPanel : MonoBehaviour
 			// Only the first frame of a touch counts, so a held finger does not reselect every
 			// frame.
 			bool tapped = touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position);
-			bool hit = tapped;
-			if (hit)
+			if (tapped)
 			{
 				this.touchCount++;
 				BerettaPanel.berrettaselected = true;
@@ -48,9 +46,8 @@ public class BerettaPanel : MonoBehaviour
 				// Any touch that misses this panel while another weapon is selected clears this
 				// flag. Because this panel's own flag is left out, selecting it twice does not
 				// cancel itself.
-				bool otherSelected = RevolverPanel.revolveselected == on || BldyGoldRevolverPanel.gldrevolveselected || RainBowSkullPanel.rbskullselected == on || ThrowingKnifePanel.tkselected == on || ShurikenPanel.shurikenselected == on || StingerPanel.stingerselected == on || DesertEaglePanel.debselected == on || GoldDesertEaglePanel.degselected == on || RedBerettaPanel.berrettaredselected == on || ColtPanel.coltbselected == on || GoldColtPanel.coltgselected == on || UnknownPanel.redcamselected == on || EvilWingPanel.evilwingselected == on;
-				bool deselect = otherSelected;
-				if (deselect)
+				bool otherSelected = RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected || RainBowSkullPanel.rbskullselected || ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected || StingerPanel.stingerselected || DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected || RedBerettaPanel.berrettaredselected || ColtPanel.coltbselected || GoldColtPanel.coltgselected || UnknownPanel.redcamselected || EvilWingPanel.evilwingselected;
+				if (otherSelected)
 				{
 					BerettaPanel.berrettaselected = false;
 				}

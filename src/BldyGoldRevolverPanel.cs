@@ -27,15 +27,13 @@ public class BldyGoldRevolverPanel : MonoBehaviour
 
 	public void Update()
 	{
-		bool on = true;
 		int i = 0;
 		while (i < Input.touchCount)
 		{
 			Touch touch = Input.GetTouch(i);
 			// Only the touch-began phase is taken, so one tap sets the flag once.
 			bool tapped = touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position);
-			bool hit = tapped;
-			if (hit)
+			if (tapped)
 			{
 				this.touchCount++;
 				BldyGoldRevolverPanel.gldrevolveselected = true;
@@ -44,9 +42,8 @@ public class BldyGoldRevolverPanel : MonoBehaviour
 			{
 				// The flag is cleared only by a touch that misses this panel while some other
 				// weapon flag is set. Without any touch the selection stays as it is.
-				bool otherSelected = RevolverPanel.revolveselected == on || ThrowingKnifePanel.tkselected == on || RainBowSkullPanel.rbskullselected == on || ShurikenPanel.shurikenselected == on || StingerPanel.stingerselected == on || DesertEaglePanel.debselected == on || GoldDesertEaglePanel.degselected == on || BerettaPanel.berrettaselected == on || RedBerettaPanel.berrettaredselected == on || ColtPanel.coltbselected == on || GoldColtPanel.coltgselected == on || UnknownPanel.redcamselected == on || EvilWingPanel.evilwingselected == on;
-				bool deselect = otherSelected;
-				if (deselect)
+				bool otherSelected = RevolverPanel.revolveselected || ThrowingKnifePanel.tkselected || RainBowSkullPanel.rbskullselected || ShurikenPanel.shurikenselected || StingerPanel.stingerselected || DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected || BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected || ColtPanel.coltbselected || GoldColtPanel.coltgselected || UnknownPanel.redcamselected || EvilWingPanel.evilwingselected;
+				if (otherSelected)
 				{
 					BldyGoldRevolverPanel.gldrevolveselected = false;
 				}

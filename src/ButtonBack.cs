@@ -44,14 +44,13 @@ public class ButtonBack : MonoBehaviour
 
     public IEnumerator timed ()
     {
-        bool bollean1 = true;
         yield return new WaitForSeconds(0.3f);
         Destroy(GameObject.Find("SFXGUI(Clone)"));
         // The order matters here. Clearing started first lets the maptime branch set it back to
         // true, so leaving the map screen returns to the started state.
-        if (ButtonStart.started == bollean1)       
+        if (ButtonStart.started)       
             ButtonStart.started = false;
-        if (MainGUIControl.maptime == bollean1) 
+        if (MainGUIControl.maptime) 
         {
             MainGUIControl.maptime = false;
             ButtonStart.started = true;   

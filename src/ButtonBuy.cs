@@ -61,9 +61,6 @@ public class ButtonBuy : MonoBehaviour {
 	void Update() 
 	{
 		
-		// Reads as a plain true; the == proCheck tests are just "is selected".
-		bool proCheck = true;
-		
 		// Loops over all current touches, so two fingers beginning on the button in the same frame
 		// run the whole sequence twice.
 		for (int i=0; i<Input.touchCount; i++)
@@ -97,10 +94,10 @@ public class ButtonBuy : MonoBehaviour {
 					
 					// Any listed item selected: open the purchase confirmation first; the
 					// item-specific checks below may then hide it again.
-					if (ThrowingKnifePanel.tkselected == proCheck || ShurikenPanel.shurikenselected == proCheck || RainBowSkullPanel.rbskullselected == proCheck 
-						|| StingerPanel.stingerselected == proCheck || RevolverPanel.revolveselected == proCheck || BldyGoldRevolverPanel.gldrevolveselected == proCheck 
-						|| DesertEaglePanel.debselected == proCheck || GoldDesertEaglePanel.degselected == proCheck || BerettaPanel.berrettaselected == proCheck
-						|| RedBerettaPanel.berrettaredselected == proCheck || ColtPanel.coltbselected == proCheck || GoldColtPanel.coltgselected == proCheck)
+					if (ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected || RainBowSkullPanel.rbskullselected 
+						|| StingerPanel.stingerselected || RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected 
+						|| DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected || BerettaPanel.berrettaselected
+						|| RedBerettaPanel.berrettaredselected || ColtPanel.coltbselected || GoldColtPanel.coltgselected)
 					{
 						alerts[1].SetActive(true);
 						alerts[2].SetActive(true);
@@ -111,13 +108,13 @@ public class ButtonBuy : MonoBehaviour {
 					
 					// These two items clear the "nothing selected" alert that the first check
 					// showed for them.
-					if (UnknownPanel.redcamselected == proCheck || EvilWingPanel.evilwingselected == proCheck)
+					if (UnknownPanel.redcamselected || EvilWingPanel.evilwingselected)
 					{
 						alerts[5].SetActive(false);
 						ButtonShop.shopopen = true;
 					}
 
-					if (RevolverPanel.revolveselected == proCheck)
+					if (RevolverPanel.revolveselected)
 					{
 						
 						alerts[0].SetActive(false);
@@ -128,7 +125,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (BldyGoldRevolverPanel.gldrevolveselected == proCheck)
+					if (BldyGoldRevolverPanel.gldrevolveselected)
 					{
 						
 						alerts[0].SetActive(false);
@@ -141,7 +138,7 @@ public class ButtonBuy : MonoBehaviour {
 					
 					// Already owned is decided by whether the Buy key exists at all, not by its
 					// value.
-					if (DesertEaglePanel.debselected == proCheck && PlayerPrefs.HasKey("DesertEagleBlackBuy"))
+					if (DesertEaglePanel.debselected && PlayerPrefs.HasKey("DesertEagleBlackBuy"))
 					{
 						Debug.Log ("YouAlreadyHaveThisDesertEagleBlack");
 						alerts[1].SetActive(false);
@@ -154,7 +151,7 @@ public class ButtonBuy : MonoBehaviour {
 
 					// Price thresholds are compared with a strict <, so silver exactly equal to
 					// the price (6000 here) leaves the confirmation showing.
-					if (DesertEaglePanel.debselected == proCheck && !PlayerPrefs.HasKey("DesertEagleBlackBuy") && MoneyControl.moneycounter < 6000)
+					if (DesertEaglePanel.debselected && !PlayerPrefs.HasKey("DesertEagleBlackBuy") && MoneyControl.moneycounter < 6000)
 					{
 						alerts[0].SetActive(false);
 						alerts[1].SetActive(false);
@@ -164,7 +161,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (GoldDesertEaglePanel.degselected == proCheck && PlayerPrefs.HasKey("DesertEagleGoldBuy"))
+					if (GoldDesertEaglePanel.degselected && PlayerPrefs.HasKey("DesertEagleGoldBuy"))
 					{
 						Debug.Log ("YouAlreadyHaveThisDesertEagleGold");
 						alerts[1].SetActive(false);
@@ -175,7 +172,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (GoldDesertEaglePanel.degselected == proCheck && !PlayerPrefs.HasKey("DesertEagleGoldBuy") && MoneyControl.moneycounter < 10000)
+					if (GoldDesertEaglePanel.degselected && !PlayerPrefs.HasKey("DesertEagleGoldBuy") && MoneyControl.moneycounter < 10000)
 					{
 						alerts[0].SetActive(false);
 						alerts[1].SetActive(false);
@@ -185,7 +182,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (BerettaPanel.berrettaselected == proCheck)
+					if (BerettaPanel.berrettaselected)
 					{
 						
 						alerts[0].SetActive(false);
@@ -196,7 +193,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (RedBerettaPanel.berrettaredselected == proCheck)
+					if (RedBerettaPanel.berrettaredselected)
 					{
 						
 						alerts[0].SetActive(false);
@@ -209,7 +206,7 @@ public class ButtonBuy : MonoBehaviour {
 					
 					// Both halves together hold whenever ColtPanel is selected, so the "already
 					// owned" alert shows whether or not ColtBlackBuy exists.
-					if (ColtPanel.coltbselected == proCheck && !PlayerPrefs.HasKey("ColtBlackBuy") || ColtPanel.coltbselected == proCheck && PlayerPrefs.HasKey("ColtBlackBuy"))
+					if (ColtPanel.coltbselected && !PlayerPrefs.HasKey("ColtBlackBuy") || ColtPanel.coltbselected && PlayerPrefs.HasKey("ColtBlackBuy"))
 					{
 						Debug.Log ("YouAlreadyHaveThisColtBlack");
 						alerts[1].SetActive(false);
@@ -220,7 +217,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (GoldColtPanel.coltgselected == proCheck && PlayerPrefs.HasKey("ColtGoldBuy"))
+					if (GoldColtPanel.coltgselected && PlayerPrefs.HasKey("ColtGoldBuy"))
 					{
 						Debug.Log ("YouAlreadyHaveThisColtGol");
 						alerts[1].SetActive(false);
@@ -231,7 +228,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (GoldColtPanel.coltgselected == proCheck && !PlayerPrefs.HasKey("ColtGoldBuy") && MoneyControl.moneycounter < 4000)
+					if (GoldColtPanel.coltgselected && !PlayerPrefs.HasKey("ColtGoldBuy") && MoneyControl.moneycounter < 4000)
 					{
 						alerts[0].SetActive(false);
 						alerts[1].SetActive(false);
@@ -241,7 +238,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (UnknownPanel.redcamselected == proCheck)
+					if (UnknownPanel.redcamselected)
 					{
 						
 						alerts[1].SetActive(false);
@@ -254,7 +251,7 @@ public class ButtonBuy : MonoBehaviour {
 					
 					// As with the black Colt, this is true whenever the throwing knife is
 					// selected, regardless of ThrowKnifeBuy.
-					if (ThrowingKnifePanel.tkselected == proCheck && !PlayerPrefs.HasKey("ThrowKnifeBuy")|| ThrowingKnifePanel.tkselected == proCheck && PlayerPrefs.HasKey("ThrowKnifeBuy"))
+					if (ThrowingKnifePanel.tkselected && !PlayerPrefs.HasKey("ThrowKnifeBuy")|| ThrowingKnifePanel.tkselected && PlayerPrefs.HasKey("ThrowKnifeBuy"))
 					{
 						Debug.Log ("YouAlreadyHaveThisShuriken");
 						alerts[1].SetActive(false);
@@ -265,7 +262,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (ShurikenPanel.shurikenselected == proCheck)
+					if (ShurikenPanel.shurikenselected)
 					{
 						
 						alerts[0].SetActive(false);
@@ -276,7 +273,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (RainBowSkullPanel.rbskullselected == proCheck)
+					if (RainBowSkullPanel.rbskullselected)
 					{
 						
 						alerts[0].SetActive(false);
@@ -287,7 +284,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (StingerPanel.stingerselected == proCheck && PlayerPrefs.HasKey("StingerBuy"))
+					if (StingerPanel.stingerselected && PlayerPrefs.HasKey("StingerBuy"))
 					{
 						Debug.Log ("YouAlreadyHaveThisStinger");
 						alerts[1].SetActive(false);
@@ -298,7 +295,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (StingerPanel.stingerselected == proCheck && !PlayerPrefs.HasKey("StingerBuy") && MoneyControl.moneycounter < 5000)
+					if (StingerPanel.stingerselected && !PlayerPrefs.HasKey("StingerBuy") && MoneyControl.moneycounter < 5000)
 					{
 						alerts[0].SetActive(false);
 						alerts[1].SetActive(false);
@@ -308,7 +305,7 @@ public class ButtonBuy : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (EvilWingPanel.evilwingselected == proCheck)
+					if (EvilWingPanel.evilwingselected)
 					{
 						
 						alerts[1].SetActive(false);

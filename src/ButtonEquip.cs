@@ -47,7 +47,6 @@ public class ButtonEquip : MonoBehaviour {
 	
 	{
 		
-		bool proCheck = true;
 		
 		for (int i=0; i<Input.touchCount; i++)
 		{
@@ -76,13 +75,13 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;
 					}
 					
-					if (UnknownPanel.redcamselected == proCheck || EvilWingPanel.evilwingselected == proCheck)
+					if (UnknownPanel.redcamselected || EvilWingPanel.evilwingselected)
 					{
 						ButtonBuy.alerts[5].SetActive(false);
 						ButtonShop.shopopen = true;
 					}
 
-					if (RevolverPanel.revolveselected == proCheck)
+					if (RevolverPanel.revolveselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -94,7 +93,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (BldyGoldRevolverPanel.gldrevolveselected == proCheck)
+					if (BldyGoldRevolverPanel.gldrevolveselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -108,7 +107,7 @@ public class ButtonEquip : MonoBehaviour {
 					
 					// Owned guns are equipped by deleting every gun Equipped key, including the
 					// item's own, then writing it back, so at most one gun key survives.
-					if (DesertEaglePanel.debselected == proCheck && PlayerPrefs.HasKey("DesertEagleBlackBuy"))
+					if (DesertEaglePanel.debselected && PlayerPrefs.HasKey("DesertEagleBlackBuy"))
 					{
 						PlayerPrefs.DeleteKey("UnknownEquipped");
 						PlayerPrefs.DeleteKey("RevolverEquipped");
@@ -121,7 +120,7 @@ public class ButtonEquip : MonoBehaviour {
 						PlayerPrefs.DeleteKey("DesertEagleBlackEquipped");
 						PlayerPrefs.SetString("DesertEagleBlackEquipped", equip);
 					}
-					else if (DesertEaglePanel.debselected == proCheck && !PlayerPrefs.HasKey("DesertEagleBlackBuy"))
+					else if (DesertEaglePanel.debselected && !PlayerPrefs.HasKey("DesertEagleBlackBuy"))
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -133,7 +132,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (GoldDesertEaglePanel.degselected == proCheck && PlayerPrefs.HasKey("DesertEagleGoldBuy"))
+					if (GoldDesertEaglePanel.degselected && PlayerPrefs.HasKey("DesertEagleGoldBuy"))
 					{
 						PlayerPrefs.DeleteKey("UnknownEquipped");
 						PlayerPrefs.DeleteKey("RevolverEquipped");
@@ -146,7 +145,7 @@ public class ButtonEquip : MonoBehaviour {
 						PlayerPrefs.DeleteKey("DesertEagleGoldEquipped");
 						PlayerPrefs.SetString("DesertEagleGoldEquipped", equip);
 					}
-					else if (GoldDesertEaglePanel.degselected == proCheck && !PlayerPrefs.HasKey("DesertEagleGoldBuy"))
+					else if (GoldDesertEaglePanel.degselected && !PlayerPrefs.HasKey("DesertEagleGoldBuy"))
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -158,7 +157,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (BerettaPanel.berrettaselected == proCheck)
+					if (BerettaPanel.berrettaselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -170,7 +169,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (RedBerettaPanel.berrettaredselected == proCheck)
+					if (RedBerettaPanel.berrettaredselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -185,7 +184,7 @@ public class ButtonEquip : MonoBehaviour {
 					// This runs only when ColtBlackEquipped is absent and does not check
 					// ColtBlackBuy, so the black Colt needs no purchase. When it is already
 					// equipped nothing happens and no alert appears.
-					if (ColtPanel.coltbselected == proCheck && !PlayerPrefs.HasKey("ColtBlackEquipped"))
+					if (ColtPanel.coltbselected && !PlayerPrefs.HasKey("ColtBlackEquipped"))
 					{
 						PlayerPrefs.DeleteKey("UnknownEquipped");
 						PlayerPrefs.DeleteKey("RevolverEquipped");
@@ -199,7 +198,7 @@ public class ButtonEquip : MonoBehaviour {
 						PlayerPrefs.SetString("ColtBlackEquipped", equip);
 					}
 					
-					if (GoldColtPanel.coltgselected == proCheck && PlayerPrefs.HasKey("ColtGoldBuy"))
+					if (GoldColtPanel.coltgselected && PlayerPrefs.HasKey("ColtGoldBuy"))
 					{
 						PlayerPrefs.DeleteKey("UnknownEquipped");
 						PlayerPrefs.DeleteKey("RevolverEquipped");
@@ -212,7 +211,7 @@ public class ButtonEquip : MonoBehaviour {
 						PlayerPrefs.DeleteKey("ColtGoldEquipped");
 						PlayerPrefs.SetString("ColtGoldEquipped", equip);
 					}
-					else if (GoldColtPanel.coltgselected == proCheck && !PlayerPrefs.HasKey("ColtGoldBuy"))
+					else if (GoldColtPanel.coltgselected && !PlayerPrefs.HasKey("ColtGoldBuy"))
 					{
 						ButtonBuy.alerts[0].SetActive(false);
 						ButtonBuy.alerts[1].SetActive(false);
@@ -223,7 +222,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (UnknownPanel.redcamselected == proCheck)
+					if (UnknownPanel.redcamselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -237,7 +236,7 @@ public class ButtonEquip : MonoBehaviour {
 					
 					// Like the black Colt, the throwing knife is equipped without any Buy key, and
 					// only when not already equipped.
-					if (ThrowingKnifePanel.tkselected == proCheck && !PlayerPrefs.HasKey("ThrowKnifeEquipped"))
+					if (ThrowingKnifePanel.tkselected && !PlayerPrefs.HasKey("ThrowKnifeEquipped"))
 					{
 						PlayerPrefs.DeleteKey("EvilWingEquipped");
 						PlayerPrefs.DeleteKey("RainBowSkullEquipped");
@@ -247,7 +246,7 @@ public class ButtonEquip : MonoBehaviour {
 						PlayerPrefs.SetString("ThrowKnifeEquipped", equip1);
 					}
 					
-					if (ShurikenPanel.shurikenselected == proCheck)
+					if (ShurikenPanel.shurikenselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -259,7 +258,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (RainBowSkullPanel.rbskullselected == proCheck)
+					if (RainBowSkullPanel.rbskullselected)
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -273,7 +272,7 @@ public class ButtonEquip : MonoBehaviour {
 					
 					// Stinger equip clears the other throwing Equipped keys but not the gun ones,
 					// so one gun and one throwing item stay equipped together.
-					if (StingerPanel.stingerselected == proCheck && PlayerPrefs.HasKey("StingerBuy"))
+					if (StingerPanel.stingerselected && PlayerPrefs.HasKey("StingerBuy"))
 					{
 						PlayerPrefs.DeleteKey("EvilWingEquipped");
 						PlayerPrefs.DeleteKey("ShurikenEquipped");
@@ -282,7 +281,7 @@ public class ButtonEquip : MonoBehaviour {
 						PlayerPrefs.DeleteKey("StingerEquipped");
 						PlayerPrefs.SetString("StingerEquipped", equip1);
 					}
-					else if (StingerPanel.stingerselected == proCheck && !PlayerPrefs.HasKey("StingerBuy"))
+					else if (StingerPanel.stingerselected && !PlayerPrefs.HasKey("StingerBuy"))
 					{
 						
 						ButtonBuy.alerts[0].SetActive(false);
@@ -294,7 +293,7 @@ public class ButtonEquip : MonoBehaviour {
 						guiTexture.texture = oldd;				
 					}
 					
-					if (EvilWingPanel.evilwingselected == proCheck)
+					if (EvilWingPanel.evilwingselected)
 					{
 						ButtonBuy.alerts[0].SetActive(false);
 						ButtonBuy.alerts[1].SetActive(false);

@@ -26,7 +26,6 @@ public class ButtonView: MonoBehaviour {
 		/// as a press.
 		/// </summary>
 		public void  Update (){
-      bool touch01 = true;
 				for (var i = 0; i < Input.touchCount; i++)
 				{
 						var touch = Input.GetTouch(i);
@@ -52,17 +51,17 @@ public class ButtonView: MonoBehaviour {
 						
                                 // These two panels have no entry in the check above, so picking
                                 // one hides alert 5 again.
-                                if(UnknownPanel.redcamselected == touch01 || EvilWingPanel.evilwingselected == touch01){
+                                if(UnknownPanel.redcamselected || EvilWingPanel.evilwingselected){
 										  ButtonBuy.alerts[5].SetActive(false);
 										  ButtonShop.shopopen = true;
 										}
 							
 								// Any selected panel, the two extra ones included, turns the view
 								// on.
-								if(ThrowingKnifePanel.tkselected == touch01 || ShurikenPanel.shurikenselected == touch01 ||
-									   RainBowSkullPanel.rbskullselected == touch01 || StingerPanel.stingerselected == touch01 || RevolverPanel.revolveselected == touch01 || BldyGoldRevolverPanel.gldrevolveselected == touch01 ||
-									   DesertEaglePanel.debselected == touch01 || GoldDesertEaglePanel.degselected == touch01 || BerettaPanel.berrettaselected == touch01 || RedBerettaPanel.berrettaredselected == touch01 ||
-									   ColtPanel.coltbselected == touch01 || GoldColtPanel.coltgselected == touch01 || UnknownPanel.redcamselected == touch01 || EvilWingPanel.evilwingselected == touch01){
+								if(ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected ||
+									   RainBowSkullPanel.rbskullselected || StingerPanel.stingerselected || RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected ||
+									   DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected || BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected ||
+									   ColtPanel.coltbselected || GoldColtPanel.coltgselected || UnknownPanel.redcamselected || EvilWingPanel.evilwingselected){
 									    	viewthis = true;
 									   }
 								}

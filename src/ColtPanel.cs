@@ -18,7 +18,6 @@ public class ColtPanel: MonoBehaviour {
 			}
 			
 		public void  Update (){
-      bool touch01 = true;
 				// A touch on this panel selects it; when a frame's touch misses, any other
 				// selected panel clears this one, so only one stays picked.
 				for (var i = 0; i < Input.touchCount; i++){
@@ -27,11 +26,11 @@ public class ColtPanel: MonoBehaviour {
 						{
 							touchCount += 1;
 							coltbselected = true;
-					}else if(RevolverPanel.revolveselected == touch01 || BldyGoldRevolverPanel.gldrevolveselected == true ||
-						RainBowSkullPanel.rbskullselected == touch01 || ThrowingKnifePanel.tkselected == touch01 || ShurikenPanel.shurikenselected == touch01 ||
-							StingerPanel.stingerselected == touch01 || DesertEaglePanel.debselected == touch01 || GoldDesertEaglePanel.degselected == touch01 ||
-								BerettaPanel.berrettaselected == touch01 || RedBerettaPanel.berrettaredselected == touch01 || GoldColtPanel.coltgselected == touch01 ||
-									UnknownPanel.redcamselected == touch01 || EvilWingPanel.evilwingselected == touch01){
+					}else if(RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected ||
+						RainBowSkullPanel.rbskullselected || ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected ||
+							StingerPanel.stingerselected || DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected ||
+								BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected || GoldColtPanel.coltgselected ||
+									UnknownPanel.redcamselected || EvilWingPanel.evilwingselected){
 					coltbselected = false;
 									}
 				}

@@ -16,7 +16,6 @@ public class DesertEaglePanel: MonoBehaviour {
 			}
 			
 		public void  Update (){
-      bool touch01 = true;
 				// Touching this panel selects it; any other panel selected while this one is
 				// missed clears it.
 				for (var i = 0; i < Input.touchCount; i++){
@@ -25,11 +24,11 @@ public class DesertEaglePanel: MonoBehaviour {
 						{
 							touchCount += 1;
 							debselected = true;
-					}else if(RevolverPanel.revolveselected == touch01 || BldyGoldRevolverPanel.gldrevolveselected == true ||
-						RainBowSkullPanel.rbskullselected == touch01 || ThrowingKnifePanel.tkselected == touch01 || ShurikenPanel.shurikenselected == touch01 ||
-							StingerPanel.stingerselected == touch01 || GoldDesertEaglePanel.degselected == touch01 ||
-								BerettaPanel.berrettaselected == touch01 || RedBerettaPanel.berrettaredselected == touch01 || ColtPanel.coltbselected == touch01 ||
-									GoldColtPanel.coltgselected == touch01 || UnknownPanel.redcamselected == touch01 || EvilWingPanel.evilwingselected == touch01){
+					}else if(RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected ||
+						RainBowSkullPanel.rbskullselected || ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected ||
+							StingerPanel.stingerselected || GoldDesertEaglePanel.degselected ||
+								BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected || ColtPanel.coltbselected ||
+									GoldColtPanel.coltgselected || UnknownPanel.redcamselected || EvilWingPanel.evilwingselected){
 					debselected = false;
 									}
 				}

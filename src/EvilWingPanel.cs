@@ -13,7 +13,6 @@ public class EvilWingPanel: MonoBehaviour {
 			}
 			
 		public void  Update (){
-      bool touch01 = true;
 				// Selection only; this panel sets no texture from saved keys and has no purchase
 				// case.
 				for (var i = 0; i < Input.touchCount; i++){
@@ -22,11 +21,11 @@ public class EvilWingPanel: MonoBehaviour {
 						{
 							touchCount += 1;
 							evilwingselected = true;
-					}else if(RevolverPanel.revolveselected == touch01 || BldyGoldRevolverPanel.gldrevolveselected == true ||
-						RainBowSkullPanel.rbskullselected == touch01 || ThrowingKnifePanel.tkselected == touch01 || ShurikenPanel.shurikenselected == touch01 ||
-							StingerPanel.stingerselected == touch01 || DesertEaglePanel.debselected == touch01 || GoldDesertEaglePanel.degselected == touch01 ||
-								BerettaPanel.berrettaselected == touch01 || RedBerettaPanel.berrettaredselected == touch01 || GoldColtPanel.coltgselected == touch01 ||
-									ColtPanel.coltbselected == touch01 || UnknownPanel.redcamselected == touch01){
+					}else if(RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected ||
+						RainBowSkullPanel.rbskullselected || ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected ||
+							StingerPanel.stingerselected || DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected ||
+								BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected || GoldColtPanel.coltgselected ||
+									ColtPanel.coltbselected || UnknownPanel.redcamselected){
 					evilwingselected = false;
 									}
 				}

@@ -16,7 +16,6 @@ public class GoldColtPanel: MonoBehaviour {
 			}
 			
 		public void  Update (){
-      bool touch01 = true;
 				// A touch on this panel selects it; another selection clears it while this one is
 				// missed.
 				for (var i = 0; i < Input.touchCount; i++){
@@ -25,11 +24,11 @@ public class GoldColtPanel: MonoBehaviour {
 						{
 							touchCount += 1;
 							coltgselected = true;
-					}else if(RevolverPanel.revolveselected == touch01 || BldyGoldRevolverPanel.gldrevolveselected == true ||
-						RainBowSkullPanel.rbskullselected == touch01 || ThrowingKnifePanel.tkselected == touch01 || ShurikenPanel.shurikenselected == touch01 ||
-							StingerPanel.stingerselected == touch01 || DesertEaglePanel.debselected == touch01 || GoldDesertEaglePanel.degselected == touch01 ||
-								BerettaPanel.berrettaselected == touch01 || RedBerettaPanel.berrettaredselected == touch01 || ColtPanel.coltbselected == touch01 ||
-									UnknownPanel.redcamselected == touch01 || EvilWingPanel.evilwingselected == touch01){
+					}else if(RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected ||
+						RainBowSkullPanel.rbskullselected || ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected ||
+							StingerPanel.stingerselected || DesertEaglePanel.debselected || GoldDesertEaglePanel.degselected ||
+								BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected || ColtPanel.coltbselected ||
+									UnknownPanel.redcamselected || EvilWingPanel.evilwingselected){
 					coltgselected = false;
 									}
 				}

@@ -17,7 +17,6 @@ public class GoldDesertEaglePanel: MonoBehaviour {
 			}
 			
 		public void  Update (){
-      bool touch01 = true;
 				// Selecting this clears when any other panel is selected on a frame it is missed.
 				for (var i = 0; i < Input.touchCount; i++){
 						var touch = Input.GetTouch(i);
@@ -25,11 +24,11 @@ public class GoldDesertEaglePanel: MonoBehaviour {
 						{
 							touchCount += 1;
 							degselected = true;
-					}else if(RevolverPanel.revolveselected == touch01 || BldyGoldRevolverPanel.gldrevolveselected == true ||
-						RainBowSkullPanel.rbskullselected == touch01 || ThrowingKnifePanel.tkselected == touch01 || ShurikenPanel.shurikenselected == touch01 ||
-							StingerPanel.stingerselected == touch01 || DesertEaglePanel.debselected == touch01 ||
-								BerettaPanel.berrettaselected == touch01 || RedBerettaPanel.berrettaredselected == touch01 || ColtPanel.coltbselected == touch01 ||
-									GoldColtPanel.coltgselected == touch01 || UnknownPanel.redcamselected == touch01 || EvilWingPanel.evilwingselected == touch01){
+					}else if(RevolverPanel.revolveselected || BldyGoldRevolverPanel.gldrevolveselected ||
+						RainBowSkullPanel.rbskullselected || ThrowingKnifePanel.tkselected || ShurikenPanel.shurikenselected ||
+							StingerPanel.stingerselected || DesertEaglePanel.debselected ||
+								BerettaPanel.berrettaselected || RedBerettaPanel.berrettaredselected || ColtPanel.coltbselected ||
+									GoldColtPanel.coltgselected || UnknownPanel.redcamselected || EvilWingPanel.evilwingselected){
 					degselected = false;
 									}
 				}

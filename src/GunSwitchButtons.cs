@@ -48,8 +48,7 @@ public class GunSwitchButtons : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator timing()
     {
-        bool flag = true;
-        if (GunSwitchButtons.gunning == flag)
+        if (GunSwitchButtons.gunning)
         {
             yield return new WaitForSeconds(0.3f);
             GunSwitchButtons.gunning = false;

@@ -48,8 +48,7 @@ public class KnifeSwitchButtons : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator timing()
     {
-        bool flag = true;
-        if (KnifeSwitchButtons.knifes == flag)
+        if (KnifeSwitchButtons.knifes)
         {
             yield return new WaitForSeconds(0.3f);
             KnifeSwitchButtons.knifes = false;

@@ -29,7 +29,6 @@ public class LShootButton : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         Transform bullet = null;
         // Looked up every frame. If the spawn point is missing, a shot fails when it reads the
         // position.
@@ -53,7 +52,7 @@ public class LShootButton : MonoBehaviour
             {
                 touchCount++;
                 // Shots are blocked while reloading.
-                if (PlayerScript.gunmode == flag && !ReloadButton.relod)
+                if (PlayerScript.gunmode && !ReloadButton.relod)
                 {
                     LShootButton.pressed = true;
                     Instantiate(muzzelflash, spawnpoint.gameObject.transform.position, transform.rotation);

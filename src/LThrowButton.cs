@@ -38,7 +38,6 @@ public class LThrowButton : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         Transform knife = null;
         spawnpoint = GameObject.Find("KnifePoint#2");
         if (PlayerPrefs.HasKey("Blockyman"))
@@ -56,7 +55,7 @@ public class LThrowButton : MonoBehaviour
             {
                 touchCount++;
                 // Unlike firing, throwing does not check the reload flag.
-                if (PlayerScript.knifemode == flag)
+                if (PlayerScript.knifemode)
                 {
                     LThrowButton.press = true;
                     if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))

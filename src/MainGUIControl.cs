@@ -61,7 +61,6 @@ public class MainGUIControl : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		bool on = true;
 		bool tutorialOff = !ButtonTutorial.tut;
 		if (tutorialOff)
 		{
@@ -72,7 +71,7 @@ public class MainGUIControl : MonoBehaviour
 			this.guis[4].SetActive(true);
 			this.guis[5].SetActive(true);
 		}
-		bool tutorialOn = ButtonTutorial.tut == on;
+		bool tutorialOn = ButtonTutorial.tut;
 		if (tutorialOn)
 		{
 			this.guis[0].SetActive(false);
@@ -96,7 +95,7 @@ public class MainGUIControl : MonoBehaviour
 		}
 		else
 		{
-			bool menuBlocked = MainGUIControl.thisworkplease == on;
+			bool menuBlocked = MainGUIControl.thisworkplease;
 			if (menuBlocked)
 			{
 				this.guis[0].SetActive(false);
@@ -152,7 +151,7 @@ public class MainGUIControl : MonoBehaviour
 		{
 			// Opening the shop sets thisworkplease, which hides the menu above from the next frame
 			// on. Nothing in this file clears it again after Start.
-			bool shopOpen = ButtonShop.shopopen == on;
+			bool shopOpen = ButtonShop.shopopen;
 			if (shopOpen)
 			{
 				MainGUIControl.thisworkplease = true;
@@ -187,8 +186,7 @@ public class MainGUIControl : MonoBehaviour
 		// The menu only returns when start, shop and thisworkplease are all off. This re-enables
 		// guis 0 to 5 even if the tutorial block just hid them.
 		bool showMenu = !ButtonStart.started && !ButtonShop.shopopen && !MainGUIControl.thisworkplease;
-		bool showMenuNow = showMenu;
-		if (showMenuNow)
+		if (showMenu)
 		{
 			this.guis[0].SetActive(true);
 			this.guis[1].SetActive(true);
@@ -205,7 +203,7 @@ public class MainGUIControl : MonoBehaviour
 		else
 		{
 			// guis must hold at least seven entries and charcgui at least four.
-			bool showCharacters = ButtonStart.started == on && !ButtonShop.shopopen;
+			bool showCharacters = ButtonStart.started && !ButtonShop.shopopen;
 			if (showCharacters)
 			{
 				this.guis[0].SetActive(false);
@@ -222,8 +220,7 @@ public class MainGUIControl : MonoBehaviour
 			}
 		}
 		bool mapHidden = !MainGUIControl.maptime;
-		bool mapHiddenNow = mapHidden;
-		if (mapHiddenNow)
+		if (mapHidden)
 		{
 			this.mapgui[0].SetActive(false);
 			this.mapgui[1].SetActive(false);
@@ -235,7 +232,7 @@ public class MainGUIControl : MonoBehaviour
 		{
 			// This runs after the character block, so when maps are showing the character choice
 			// is hidden again in the same frame.
-			bool showMaps = MainGUIControl.maptime == on && !ButtonShop.shopopen;
+			bool showMaps = MainGUIControl.maptime && !ButtonShop.shopopen;
 			if (showMaps)
 			{
 				this.charcgui[0].SetActive(false);
@@ -252,11 +249,10 @@ public class MainGUIControl : MonoBehaviour
 		// Each preview block hides every other preview and enables one, so only one weapon model
 		// is shown at a time. Clearing viewthis makes the swap happen once per press rather than
 		// every frame.
-		bool knifeView = ThrowingKnifePanel.tkselected == on && ButtonView.viewthis == on;
-		bool showKnife = knifeView;
+		bool knifeView = ThrowingKnifePanel.tkselected && ButtonView.viewthis;
 		// The blocks are checked in order and each clears viewthis. If two weapons were selected
 		// at once, only the first matching block runs.
-		if (showKnife)
+		if (knifeView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[26].SetActive(false);
@@ -274,9 +270,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[12].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool shurikenView = ShurikenPanel.shurikenselected == on && ButtonView.viewthis == on;
-		bool showShuriken = shurikenView;
-		if (showShuriken)
+		bool shurikenView = ShurikenPanel.shurikenselected && ButtonView.viewthis;
+		if (shurikenView)
 		{
 			this.shopgui[26].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -294,9 +289,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[22].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool skullView = RainBowSkullPanel.rbskullselected == on && ButtonView.viewthis == on;
-		bool showSkull = skullView;
-		if (showSkull)
+		bool skullView = RainBowSkullPanel.rbskullselected && ButtonView.viewthis;
+		if (skullView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -314,9 +308,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[26].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool stingerView = StingerPanel.stingerselected == on && ButtonView.viewthis == on;
-		bool showStinger = stingerView;
-		if (showStinger)
+		bool stingerView = StingerPanel.stingerselected && ButtonView.viewthis;
+		if (stingerView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -334,9 +327,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[24].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool revolverView = RevolverPanel.revolveselected == on && ButtonView.viewthis == on;
-		bool showRevolver = revolverView;
-		if (showRevolver)
+		bool revolverView = RevolverPanel.revolveselected && ButtonView.viewthis;
+		if (revolverView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -354,9 +346,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[28].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool goldRevolverView = BldyGoldRevolverPanel.gldrevolveselected == on && ButtonView.viewthis == on;
-		bool showGoldRevolver = goldRevolverView;
-		if (showGoldRevolver)
+		bool goldRevolverView = BldyGoldRevolverPanel.gldrevolveselected && ButtonView.viewthis;
+		if (goldRevolverView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -374,9 +365,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[30].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool eagleView = DesertEaglePanel.debselected == on && ButtonView.viewthis == on;
-		bool showEagle = eagleView;
-		if (showEagle)
+		bool eagleView = DesertEaglePanel.debselected && ButtonView.viewthis;
+		if (eagleView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -394,9 +384,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[3].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool goldEagleView = GoldDesertEaglePanel.degselected == on && ButtonView.viewthis == on;
-		bool showGoldEagle = goldEagleView;
-		if (showGoldEagle)
+		bool goldEagleView = GoldDesertEaglePanel.degselected && ButtonView.viewthis;
+		if (goldEagleView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -414,9 +403,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[5].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool berettaView = BerettaPanel.berrettaselected == on && ButtonView.viewthis == on;
-		bool showBeretta = berettaView;
-		if (showBeretta)
+		bool berettaView = BerettaPanel.berrettaselected && ButtonView.viewthis;
+		if (berettaView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -434,9 +422,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[14].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool redBerettaView = RedBerettaPanel.berrettaredselected == on && ButtonView.viewthis == on;
-		bool showRedBeretta = redBerettaView;
-		if (showRedBeretta)
+		bool redBerettaView = RedBerettaPanel.berrettaredselected && ButtonView.viewthis;
+		if (redBerettaView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -454,9 +441,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[16].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool coltView = ColtPanel.coltbselected == on && ButtonView.viewthis == on;
-		bool showColt = coltView;
-		if (showColt)
+		bool coltView = ColtPanel.coltbselected && ButtonView.viewthis;
+		if (coltView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -474,9 +460,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[18].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool goldColtView = GoldColtPanel.coltgselected == on && ButtonView.viewthis == on;
-		bool showGoldColt = goldColtView;
-		if (showGoldColt)
+		bool goldColtView = GoldColtPanel.coltgselected && ButtonView.viewthis;
+		if (goldColtView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -495,9 +480,8 @@ public class MainGUIControl : MonoBehaviour
 			ButtonView.viewthis = false;
 		}
 		// The red cam preview and the evil wing preview use the highest indices, 33 and 35.
-		bool redCamView = UnknownPanel.redcamselected == on && ButtonView.viewthis == on;
-		bool showRedCam = redCamView;
-		if (showRedCam)
+		bool redCamView = UnknownPanel.redcamselected && ButtonView.viewthis;
+		if (redCamView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);
@@ -515,9 +499,8 @@ public class MainGUIControl : MonoBehaviour
 			this.shopgui[33].SetActive(true);
 			ButtonView.viewthis = false;
 		}
-		bool evilWingView = EvilWingPanel.evilwingselected == on && ButtonView.viewthis == on;
-		bool showEvilWing = evilWingView;
-		if (showEvilWing)
+		bool evilWingView = EvilWingPanel.evilwingselected && ButtonView.viewthis;
+		if (evilWingView)
 		{
 			this.shopgui[22].SetActive(false);
 			this.shopgui[12].SetActive(false);

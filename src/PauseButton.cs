@@ -29,7 +29,6 @@ public class PauseButton : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         Rect rect = new Rect((Screen.width / -2f), (Screen.height / 2.7f), (Screen.width / 15), (Screen.height / 10));
         this.guiTexture.pixelInset = rect;
         for (int i = 0; i < Input.touchCount; i++)
@@ -57,12 +56,12 @@ public class PauseButton : MonoBehaviour
                 guitextcontrol[2].gameObject.SetActive(false);
                 // Both modes are cleared so pausing stops shooting and throwing; knifepaused
                 // remembers which one resume brings back.
-                if (PlayerScript.gunmode == flag)
+                if (PlayerScript.gunmode)
                 {
                     PlayerScript.gunmode = false;
                     knifepaused = false;
                 }
-                if (PlayerScript.knifemode == flag)
+                if (PlayerScript.knifemode)
                 {
                     PlayerScript.knifemode = false;
                     knifepaused = true;
@@ -70,7 +69,7 @@ public class PauseButton : MonoBehaviour
             }
             // This check sits inside the touch loop, so resume only takes effect in a frame with
             // at least one touch.
-            if (ResumeScript.weresume == flag)
+            if (ResumeScript.weresume)
             {
                 thegui[0].gameObject.SetActive(false);
                 thegui[1].gameObject.SetActive(false);

@@ -79,7 +79,6 @@ public class PlayerScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool active = true;
         // Input handlers run before the mode blocks, so a switch or reload started this frame is
         // already cross-fading when the idle cross-fade is requested.
         KnifeSwitch();
@@ -91,7 +90,7 @@ public class PlayerScript : MonoBehaviour
         RightThrowz();
         // Gun and knife modes clear each other here; if both flags are true, the knife block runs
         // last and knife mode wins for this frame.
-        if (gunmode == active && !ResumeScript.weresume)
+        if (gunmode && !ResumeScript.weresume)
         {
             animation.CrossFade("GunIdle", 0.1F);
             knifemode = false;
@@ -108,7 +107,7 @@ public class PlayerScript : MonoBehaviour
                 currgun[1].SetActive(true);
             }
         }
-        if (knifemode == active && !ResumeScript.weresume)
+        if (knifemode && !ResumeScript.weresume)
         {
             animation.CrossFade("KnifeIdle", 0.1F);
             gunmode = false;
@@ -152,8 +151,7 @@ public class PlayerScript : MonoBehaviour
 
     public virtual void LeftShootz()
     {
-        bool active = true;
-        if (LShootButton.pressed == active && gunmode == active)
+        if (LShootButton.pressed && gunmode)
         {
             animation.CrossFade("LShoot", 0.05F);
             // Ammo drops by one on every frame the button flag stays true, not once per press, and
@@ -164,8 +162,7 @@ public class PlayerScript : MonoBehaviour
 
     public virtual void RightShootz()
     {
-        bool active = true;
-        if (RShootButton.pressed1 == active && gunmode == active)
+        if (RShootButton.pressed1 && gunmode)
         {
             animation.CrossFade("RShoot", 0.05F);
             AmmoAmount.ammono -= 1;
@@ -174,22 +171,19 @@ public class PlayerScript : MonoBehaviour
 
     public virtual void LeftThrowz()
     {
-        bool active = true;
-        if (LThrowButton.press == active && knifemode == active)
+        if (LThrowButton.press && knifemode)
             animation.CrossFade("LThrow", 0.1F);
     }
 
     public virtual void RightThrowz()
     {
-        bool active = true;
-        if (RThrowButton.press1 == active && knifemode == active)
+        if (RThrowButton.press1 && knifemode)
             animation.CrossFade("RThrow", 0.1F);
     }
 
     public virtual void KnifeSwitch()
     {
-        bool active = true;
-        if (KnifeSwitchButtons.knifes == active)
+        if (KnifeSwitchButtons.knifes)
         {
             animation.CrossFade("SwitchToKnife", 0.7F);
             animation["SwitchToKnife"].speed = 0.1F;
@@ -198,8 +192,7 @@ public class PlayerScript : MonoBehaviour
 
     public virtual void GunSwitch()
     {
-        bool active = true;
-        if (GunSwitchButtons.gunning == active)
+        if (GunSwitchButtons.gunning)
         {
             animation.CrossFade("SwitchToGun", 0.7F);
             animation["SwitchToGun"].speed = 0.1F;
@@ -212,8 +205,7 @@ public class PlayerScript : MonoBehaviour
     /// </summary>
     public virtual void Reloadz()
     {
-        bool active = true;
-        if (ReloadButton.relod == active)
+        if (ReloadButton.relod)
         {
             animation.CrossFade("Reload", 0.1F);
             animation["Reload"].speed = 1.5F;
@@ -228,8 +220,7 @@ public class PlayerScript : MonoBehaviour
     /// </summary>
     public virtual IEnumerator timing()
     {
-        bool active = true;
-        if (ReloadButton.relod == active)
+        if (ReloadButton.relod)
         {
             yield return new WaitForSeconds(1.7F);
             ReloadButton.relod = false;

@@ -35,7 +35,6 @@ public class RShootButton : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag1 = true;
         Transform instance1 = null;
         // Looked up again every frame, so a respawned player or spawn point is picked up; a
         // missing object makes the fire step fail.
@@ -56,7 +55,7 @@ public class RShootButton : MonoBehaviour
             {
                 ++this.touchCount;
                 // Shots are blocked while a reload is running.
-                if (PlayerScript.gunmode == flag1 && !ReloadButton.relod)
+                if (PlayerScript.gunmode && !ReloadButton.relod)
                 {
                     pressed1 = true;
                     UnityEngine.Object.Instantiate(this.muzzelflash, this.spawnpoint.gameObject.transform.position, this.transform.rotation);

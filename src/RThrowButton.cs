@@ -38,7 +38,6 @@ public class RThrowButton : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag1 = true;
         Transform instance1 = null;
         this.spawnpoint = GameObject.Find("KnifePoint#1");
         // The player is set only from these keys; when neither matches, it stays null.
@@ -52,7 +51,7 @@ public class RThrowButton : MonoBehaviour
             if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
             {
                 ++this.touchCount;
-                if (PlayerScript.knifemode == flag1)
+                if (PlayerScript.knifemode)
                 {
                     RThrowButton.press1 = true;
                     if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))

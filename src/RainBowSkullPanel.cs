@@ -23,7 +23,6 @@ public class RainBowSkullPanel : MonoBehaviour
     
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -34,19 +33,19 @@ public class RainBowSkullPanel : MonoBehaviour
                 rbskullselected = true;                   
             }   
             
-            else if (RevolverPanel.revolveselected == b ||
+            else if (RevolverPanel.revolveselected ||
                 BldyGoldRevolverPanel.gldrevolveselected ||
-                ThrowingKnifePanel.tkselected == b ||
-                ShurikenPanel.shurikenselected == b ||
-                StingerPanel.stingerselected == b ||
-                DesertEaglePanel.debselected == b ||
-                GoldDesertEaglePanel.degselected == b ||
-                BerettaPanel.berrettaselected == b ||
-                RedBerettaPanel.berrettaredselected == b||
-                ColtPanel.coltbselected == b ||
-                GoldColtPanel.coltgselected == b ||
-                UnknownPanel.redcamselected == b ||
-                EvilWingPanel.evilwingselected == b)
+                ThrowingKnifePanel.tkselected ||
+                ShurikenPanel.shurikenselected ||
+                StingerPanel.stingerselected ||
+                DesertEaglePanel.debselected ||
+                GoldDesertEaglePanel.degselected ||
+                BerettaPanel.berrettaselected ||
+                RedBerettaPanel.berrettaredselected||
+                ColtPanel.coltbselected ||
+                GoldColtPanel.coltgselected ||
+                UnknownPanel.redcamselected ||
+                EvilWingPanel.evilwingselected)
                     {
                         // The clear only runs while a touch is present, so two flags can both be
                         // true for a short time.

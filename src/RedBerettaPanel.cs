@@ -20,7 +20,6 @@ public class RedBerettaPanel : MonoBehaviour
     
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -30,19 +29,19 @@ public class RedBerettaPanel : MonoBehaviour
                 berrettaredselected = true;
             }   
             
-            else if (RevolverPanel.revolveselected == b ||
+            else if (RevolverPanel.revolveselected ||
                 BldyGoldRevolverPanel.gldrevolveselected ||
-                RainBowSkullPanel.rbskullselected == b ||
-                ThrowingKnifePanel.tkselected == b ||
-                ShurikenPanel.shurikenselected == b ||
-                StingerPanel.stingerselected == b ||
-                DesertEaglePanel.debselected == b ||
-                GoldDesertEaglePanel.degselected == b ||
-                BerettaPanel.berrettaselected == b ||
-                ColtPanel.coltbselected == b ||
-                GoldColtPanel.coltgselected == b ||
-                UnknownPanel.redcamselected == b ||
-                EvilWingPanel.evilwingselected == b)
+                RainBowSkullPanel.rbskullselected ||
+                ThrowingKnifePanel.tkselected ||
+                ShurikenPanel.shurikenselected ||
+                StingerPanel.stingerselected ||
+                DesertEaglePanel.debselected ||
+                GoldDesertEaglePanel.degselected ||
+                BerettaPanel.berrettaselected ||
+                ColtPanel.coltbselected ||
+                GoldColtPanel.coltgselected ||
+                UnknownPanel.redcamselected ||
+                EvilWingPanel.evilwingselected)
                 {
                     // Runs for any touch outside the panel while another weapon is selected.
                     berrettaredselected = false;

@@ -23,7 +23,6 @@ public class ReloadButton : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag1 = true;
         for (int index = 0; index < Input.touchCount; ++index)
         {
             Touch touch = Input.GetTouch(index);
@@ -63,7 +62,7 @@ public class ReloadButton : MonoBehaviour
         }
         // The knife mode cancels a reload at once, but the pending coroutine still removes the
         // sounds and clears the flag afterwards.
-        if (PlayerScript.knifemode == flag1)
+        if (PlayerScript.knifemode)
             ReloadButton.relod = false;
     }
 
@@ -73,8 +72,7 @@ public class ReloadButton : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator timing()
     {
-        bool flag1 = true;
-        if (ReloadButton.relod == flag1)
+        if (ReloadButton.relod)
         {
             yield return new WaitForSeconds(1.7f);
             if (PlayerPrefs.HasKey("DesertEagleBlackEquipped") && !PlayerPrefs.HasKey("Blockyman"))

@@ -20,7 +20,6 @@ public class RevolverPanel : MonoBehaviour
     }
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -33,18 +32,18 @@ public class RevolverPanel : MonoBehaviour
             
             else if (
                 BldyGoldRevolverPanel.gldrevolveselected ||
-                RainBowSkullPanel.rbskullselected == b ||
-                ThrowingKnifePanel.tkselected == b ||
-                ShurikenPanel.shurikenselected == b ||
-                StingerPanel.stingerselected == b ||
-                DesertEaglePanel.debselected == b ||
-                GoldDesertEaglePanel.degselected == b ||
-                BerettaPanel.berrettaselected == b ||
-                RedBerettaPanel.berrettaredselected == b ||
-                ColtPanel.coltbselected == b ||
-                GoldColtPanel.coltgselected == b ||
-                UnknownPanel.redcamselected == b ||
-                EvilWingPanel.evilwingselected == b)
+                RainBowSkullPanel.rbskullselected ||
+                ThrowingKnifePanel.tkselected ||
+                ShurikenPanel.shurikenselected ||
+                StingerPanel.stingerselected ||
+                DesertEaglePanel.debselected ||
+                GoldDesertEaglePanel.degselected ||
+                BerettaPanel.berrettaselected ||
+                RedBerettaPanel.berrettaredselected ||
+                ColtPanel.coltbselected ||
+                GoldColtPanel.coltgselected ||
+                UnknownPanel.redcamselected ||
+                EvilWingPanel.evilwingselected)
                     {
                         // The own flag is left out of the check, so this panel does not clear
                         // itself.

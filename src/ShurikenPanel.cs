@@ -21,7 +21,6 @@ public class ShurikenPanel : MonoBehaviour
 
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -32,19 +31,19 @@ public class ShurikenPanel : MonoBehaviour
   
             }   
             
-            else if (RevolverPanel.revolveselected == b ||
+            else if (RevolverPanel.revolveselected ||
             BldyGoldRevolverPanel.gldrevolveselected ||
-            ThrowingKnifePanel.tkselected == b ||
-            RainBowSkullPanel.rbskullselected == b ||
-            StingerPanel.stingerselected == b ||
-            DesertEaglePanel.debselected == b ||
-            GoldDesertEaglePanel.degselected == b ||
-            BerettaPanel.berrettaselected == b ||
-            RedBerettaPanel.berrettaredselected == b ||
-            ColtPanel.coltbselected == b ||
-            GoldColtPanel.coltgselected == b ||
-            UnknownPanel.redcamselected == b ||
-            EvilWingPanel.evilwingselected == b)
+            ThrowingKnifePanel.tkselected ||
+            RainBowSkullPanel.rbskullselected ||
+            StingerPanel.stingerselected ||
+            DesertEaglePanel.debselected ||
+            GoldDesertEaglePanel.degselected ||
+            BerettaPanel.berrettaselected ||
+            RedBerettaPanel.berrettaredselected ||
+            ColtPanel.coltbselected ||
+            GoldColtPanel.coltgselected ||
+            UnknownPanel.redcamselected ||
+            EvilWingPanel.evilwingselected)
                 {
                     // Deselection depends on a touch existing this frame.
                     shurikenselected = false;

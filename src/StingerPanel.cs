@@ -24,7 +24,6 @@ public class StingerPanel : MonoBehaviour
 
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -36,19 +35,19 @@ public class StingerPanel : MonoBehaviour
                 
             }   
             
-            else if (RevolverPanel.revolveselected == b ||
+            else if (RevolverPanel.revolveselected ||
             BldyGoldRevolverPanel.gldrevolveselected ||
-            ThrowingKnifePanel.tkselected == b ||
-            RainBowSkullPanel.rbskullselected == b ||
-            ShurikenPanel.shurikenselected == b ||
-            DesertEaglePanel.debselected == b ||
-            GoldDesertEaglePanel.degselected == b ||
-            BerettaPanel.berrettaselected == b ||
-            RedBerettaPanel.berrettaredselected == b ||
-            ColtPanel.coltbselected == b ||
-            GoldColtPanel.coltgselected == b ||
-            UnknownPanel.redcamselected == b ||
-            EvilWingPanel.evilwingselected == b)
+            ThrowingKnifePanel.tkselected ||
+            RainBowSkullPanel.rbskullselected ||
+            ShurikenPanel.shurikenselected ||
+            DesertEaglePanel.debselected ||
+            GoldDesertEaglePanel.degselected ||
+            BerettaPanel.berrettaselected ||
+            RedBerettaPanel.berrettaredselected ||
+            ColtPanel.coltbselected ||
+            GoldColtPanel.coltgselected ||
+            UnknownPanel.redcamselected ||
+            EvilWingPanel.evilwingselected)
                 {
                     stingerselected = false;
                 }

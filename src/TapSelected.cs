@@ -23,8 +23,7 @@ public class TapSelected : MonoBehaviour
     /// it is set.
     /// </summary>
     public void Update () {
-        bool bollean2 = true;
-        if (onoff == bollean2)
+        if (onoff)
         {
             StartCoroutine(timed());
             guiTexture.texture = neww;
@@ -37,76 +36,76 @@ public class TapSelected : MonoBehaviour
     
         // The first true flag in this chain wins. Panels only clear their own flag on a touch, so
         // this order decides which one is highlighted while two flags are still true.
-        if (DesertEaglePanel.debselected == bollean2)
+        if (DesertEaglePanel.debselected)
         {
             // Each rect copies the matching panel's Start inset. Changing one without the other
             // misaligns the marker.
             Rect r1 = new Rect (Screen.width / 5, Screen.height / 7, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r1;
         }
-        else if (GoldDesertEaglePanel.degselected == bollean2)
+        else if (GoldDesertEaglePanel.degselected)
         {
             Rect r2 = new Rect (Screen.width / 2.85f, Screen.height / 7, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r2;
         }
-        else if (BerettaPanel.berrettaselected == bollean2)
+        else if (BerettaPanel.berrettaselected)
         {
             Rect r3 = new Rect (Screen.width / -10, Screen.height / -10, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r3;
         }
-        else if (RedBerettaPanel.berrettaredselected == bollean2)
+        else if (RedBerettaPanel.berrettaredselected)
         {
             // The same as RedBerettaPanel's rect. At 1280x720 this is (64, -72, 160, 144).
             Rect r4 = new Rect (Screen.width / 20, Screen.height / -10, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r4;
         }
-        else if (ColtPanel.coltbselected == bollean2)
+        else if (ColtPanel.coltbselected)
         {
             Rect r5 = new Rect (Screen.width / -10, Screen.height / 7, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r5;
         }
-        else if (GoldColtPanel.coltgselected == bollean2)
+        else if (GoldColtPanel.coltgselected)
         {
             Rect r6 = new Rect (Screen.width / 20, Screen.height / 7, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r6;
         }   
-        else if (RevolverPanel.revolveselected == bollean2)
+        else if (RevolverPanel.revolveselected)
         {
             Rect r7 = new Rect (Screen.width / 5, Screen.height / -10, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r7;
         }
-        else if (BldyGoldRevolverPanel.gldrevolveselected == bollean2)
+        else if (BldyGoldRevolverPanel.gldrevolveselected)
         {
             Rect r8 = new Rect (Screen.width / 2.85f, Screen.height / -10, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r8;
         }
-        else if (ThrowingKnifePanel.tkselected == bollean2)
+        else if (ThrowingKnifePanel.tkselected)
         {
             Rect r9 = new Rect (Screen.width / -10, Screen.height / -3, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r9;
         } 
-        else if (ShurikenPanel.shurikenselected == bollean2)
+        else if (ShurikenPanel.shurikenselected)
         {
             Rect r0 = new Rect (Screen.width / 2.85f, Screen.height / -3, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r0;
         }
-        else if (RainBowSkullPanel.rbskullselected == bollean2)
+        else if (RainBowSkullPanel.rbskullselected)
         {
             Rect r10 = new Rect (Screen.width / 5, Screen.height / -3, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r10;
         }
-        else if (StingerPanel.stingerselected == bollean2)
+        else if (StingerPanel.stingerselected)
         {
             Rect r11 = new Rect (Screen.width / 20, Screen.height / -3, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r11;
         } 
-        else if (UnknownPanel.redcamselected == bollean2)
+        else if (UnknownPanel.redcamselected)
         {
             // The same as UnknownPanel's inset.
             Rect r12 = new Rect (Screen.width / -4, Screen.height / 7, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r12;
         }
-        else if (EvilWingPanel.evilwingselected == bollean2)
+        else if (EvilWingPanel.evilwingselected)
         {
             Rect r13 = new Rect (Screen.width / -4, Screen.height / -3, Screen.width / 8, Screen.height / 5);
             guiTexture.pixelInset = r13;

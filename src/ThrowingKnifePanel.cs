@@ -22,7 +22,6 @@ public class ThrowingKnifePanel : MonoBehaviour
 
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -33,19 +32,19 @@ public class ThrowingKnifePanel : MonoBehaviour
                       
             }   
             
-            else if (RevolverPanel.revolveselected == b ||
+            else if (RevolverPanel.revolveselected ||
             BldyGoldRevolverPanel.gldrevolveselected ||
-            RainBowSkullPanel.rbskullselected == b ||
-            ShurikenPanel.shurikenselected == b ||
-            StingerPanel.stingerselected == b ||
-            DesertEaglePanel.debselected == b ||
-            GoldDesertEaglePanel.degselected == b ||
-            BerettaPanel.berrettaselected == b ||
-            RedBerettaPanel.berrettaredselected == b ||
-            ColtPanel.coltbselected == b ||
-            GoldColtPanel.coltgselected == b ||
-            UnknownPanel.redcamselected == b ||
-            EvilWingPanel.evilwingselected == b)
+            RainBowSkullPanel.rbskullselected ||
+            ShurikenPanel.shurikenselected ||
+            StingerPanel.stingerselected ||
+            DesertEaglePanel.debselected ||
+            GoldDesertEaglePanel.degselected ||
+            BerettaPanel.berrettaselected ||
+            RedBerettaPanel.berrettaredselected ||
+            ColtPanel.coltbselected ||
+            GoldColtPanel.coltgselected ||
+            UnknownPanel.redcamselected ||
+            EvilWingPanel.evilwingselected)
                 {
                     tkselected = false;
                 }

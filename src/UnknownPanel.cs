@@ -21,7 +21,6 @@ public class UnknownPanel : MonoBehaviour
     
     public void Update ()
     {
-        bool b = true;
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
             // check if panel is tapped
@@ -31,19 +30,19 @@ public class UnknownPanel : MonoBehaviour
                 redcamselected = true;          
             }   
             
-            else if (RevolverPanel.revolveselected == b ||
+            else if (RevolverPanel.revolveselected ||
             BldyGoldRevolverPanel.gldrevolveselected ||
-            RainBowSkullPanel.rbskullselected == b ||
-            ThrowingKnifePanel.tkselected == b ||
-            ShurikenPanel.shurikenselected == b ||
-            StingerPanel.stingerselected == b ||
-            DesertEaglePanel.debselected == b ||
-            GoldDesertEaglePanel.degselected == b ||
-            BerettaPanel.berrettaselected == b ||
-            RedBerettaPanel.berrettaredselected == b ||
-            GoldColtPanel.coltgselected == b ||
-            ColtPanel.coltbselected == b ||
-            EvilWingPanel.evilwingselected == b)
+            RainBowSkullPanel.rbskullselected ||
+            ThrowingKnifePanel.tkselected ||
+            ShurikenPanel.shurikenselected ||
+            StingerPanel.stingerselected ||
+            DesertEaglePanel.debselected ||
+            GoldDesertEaglePanel.degselected ||
+            BerettaPanel.berrettaselected ||
+            RedBerettaPanel.berrettaredselected ||
+            GoldColtPanel.coltgselected ||
+            ColtPanel.coltbselected ||
+            EvilWingPanel.evilwingselected)
                 {
                     // Clears only on a touch, never on its own.
                     redcamselected = false;
