@@ -212,7 +212,7 @@ public static class Scenes
         Thing("Gun#2", -0.5f, 2, 0.5f).tag = "Gun";
         var texts = new MonoBehaviour[] { Text<AmmoAmount>("AmmoAmount"), Text<Scorer>("Scorer"), Text<MoneyControl>("MoneyControl") };
         var frame = Gui<AmmoSize>("AmmoSize");
-        Gui<bq>("bq");
+        Gui<BloodOverlay>("BloodOverlay");
         var resume = Gui<ResumeScript>("ResumeScript");
         var back = Gui<ReturnMenuControl>("ReturnMenuControl");
         back.cam = camera;

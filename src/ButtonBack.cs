@@ -26,7 +26,6 @@ public class ButtonBack : MonoBehaviour
     {
         for(int i = 0; i < Input.touchCount; ++i) {
             Touch touch = Input.GetTouch(i);
-            Touch moton = Input.GetTouch(i);
             // check if button is tapped
             if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position)) {       
             

@@ -35,7 +35,7 @@ public class RShootButton : MonoBehaviour
 
     public virtual void Update()
     {
-        Transform instance1 = null;
+        Transform bullet = null;
         // Looked up again every frame, so a respawned player or spawn point is picked up; a
         // missing object makes the fire step fail.
         this.spawnpoint = GameObject.Find("SpawnPoint#1");
@@ -59,10 +59,10 @@ public class RShootButton : MonoBehaviour
                 {
                     pressed1 = true;
                     UnityEngine.Object.Instantiate(this.muzzelflash, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
-                    instance1 = (Transform)UnityEngine.Object.Instantiate(this.proj, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                    bullet = (Transform)UnityEngine.Object.Instantiate(this.proj, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
                     // Direction comes from the player's forward axis, not from the button's
                     // rotation that was used to spawn the projectile.
-                    instance1.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * this.bulletSpeed);
+                    bullet.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * this.bulletSpeed);
                     StartCoroutine(timing());
                     // Each gun key adds its own sound; if several gun keys are set, several sounds
                     // play at once. The Blockyman character always uses its own sound.

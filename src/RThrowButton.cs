@@ -38,7 +38,7 @@ public class RThrowButton : MonoBehaviour
 
     public virtual void Update()
     {
-        Transform instance1 = null;
+        Transform knife = null;
         this.spawnpoint = GameObject.Find("KnifePoint#1");
         // The player is set only from these keys; when neither matches, it stays null.
         if (PlayerPrefs.HasKey("Blockyman"))
@@ -56,7 +56,7 @@ public class RThrowButton : MonoBehaviour
                     RThrowButton.press1 = true;
                     if (PlayerPrefs.HasKey("ThrowKnifeEquipped"))
                     {
-                        instance1 = (Transform)UnityEngine.Object.Instantiate(this.proj1, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                        knife = (Transform)UnityEngine.Object.Instantiate(this.proj1, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
                         UnityEngine.Object.Instantiate(Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         // Finds a clone by name, which may be an earlier knife rather than the one
                         // just thrown.
@@ -64,11 +64,11 @@ public class RThrowButton : MonoBehaviour
                     }
                     if (PlayerPrefs.HasKey("StingerEquipped"))
                     {
-                        instance1 = (Transform)UnityEngine.Object.Instantiate(this.proj2, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
+                        knife = (Transform)UnityEngine.Object.Instantiate(this.proj2, this.spawnpoint.gameObject.transform.position, this.transform.rotation);
                         UnityEngine.Object.Instantiate(Resources.Load(PlayerPrefs.HasKey("Blockyman") ? "SFXBlocky" : "SFXThrow"));
                         UnityEngine.Object.Destroy(GameObject.Find("ProjectileT(Clone)"), 1f);
                     }
-                    instance1.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * this.knifeSpeed);
+                    knife.rigidbody.velocity = this.player.gameObject.transform.TransformDirection(Vector3.forward * this.knifeSpeed);
                     StartCoroutine(timing());
                 }
             }

@@ -17,8 +17,8 @@ public class Scorer : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        string str1 = EnemySpawn.highscorecounter.ToString();
-        this.guiText.text = str1;
+        string text = EnemySpawn.highscorecounter.ToString();
+        this.guiText.text = text;
         // Checked in order, first match wins. The largest screens get Coalition_v2, mid sizes up
         // to 1024x768 get v3, and the smallest get v4. Both width and height must fit, so a
         // portrait screen can fall into a later branch.

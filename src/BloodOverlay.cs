@@ -5,7 +5,7 @@ using UnityEngine;
 /// Sizes and places the blood overlay relative to the screen once at start.
 /// </summary>
 [Serializable]
-public class bq : MonoBehaviour
+public class BloodOverlay : MonoBehaviour
 {
     public virtual void Start()
     {
