@@ -56,7 +56,7 @@ public class ButtonLeaveShop : MonoBehaviour
 		yield return new WaitForSeconds (.3f);
 		Destroy(GameObject.Find("SFXGUI(Clone)"), 2);
 		ButtonShop.shopopen = false;
-		MainGUIControl.thisworkplease = false;
+		MainGUIControl.inshop = false;
 		guiTexture.texture = oldd;
 	}
 }

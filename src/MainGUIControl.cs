@@ -27,7 +27,7 @@ public class MainGUIControl : MonoBehaviour
 	public static bool maptime;
 
 	[NonSerialized]
-	public static bool thisworkplease;
+	public static bool inshop;
 
 	public MainGUIControl()
 	{
@@ -42,7 +42,7 @@ public class MainGUIControl : MonoBehaviour
 		Camera.main.GetComponent<SplashScreen>().enabled = false;
 		MainGUIControl.moveon = false;
 		MainGUIControl.maptime = false;
-		MainGUIControl.thisworkplease = false;
+		MainGUIControl.inshop = false;
 		ButtonShop.shopopen = false;
 		ButtonStart.started = false;
 		ButtonTutorial.tut = false;
@@ -81,9 +81,9 @@ public class MainGUIControl : MonoBehaviour
 			this.guis[4].SetActive(false);
 			this.guis[5].SetActive(false);
 		}
-		// This block runs after the tutorial block, so when thisworkplease is false the menu is
+		// This block runs after the tutorial block, so when inshop is false the menu is
 		// re-enabled even while the tutorial flag is set.
-		bool menuFree = !MainGUIControl.thisworkplease;
+		bool menuFree = !MainGUIControl.inshop;
 		if (menuFree)
 		{
 			this.guis[0].SetActive(true);
@@ -95,7 +95,7 @@ public class MainGUIControl : MonoBehaviour
 		}
 		else
 		{
-			bool menuBlocked = MainGUIControl.thisworkplease;
+			bool menuBlocked = MainGUIControl.inshop;
 			if (menuBlocked)
 			{
 				this.guis[0].SetActive(false);
@@ -149,12 +149,12 @@ public class MainGUIControl : MonoBehaviour
 		}
 		else
 		{
-			// Opening the shop sets thisworkplease, which hides the menu above from the next frame
+			// Opening the shop sets inshop, which hides the menu above from the next frame
 			// on. Nothing in this file clears it again after Start.
 			bool shopOpen = ButtonShop.shopopen;
 			if (shopOpen)
 			{
-				MainGUIControl.thisworkplease = true;
+				MainGUIControl.inshop = true;
 				// Only the panels and frame are enabled here. The preview indices 3, 5, 12, 14,
 				// 16, 18, 20, 22, 24, 26, 28, 30, 33 and 35 stay hidden until a weapon is viewed
 				// below.
@@ -183,9 +183,9 @@ public class MainGUIControl : MonoBehaviour
 			}
 		}
 
-		// The menu only returns when start, shop and thisworkplease are all off. This re-enables
+		// The menu only returns when start, shop and inshop are all off. This re-enables
 		// guis 0 to 5 even if the tutorial block just hid them.
-		bool showMenu = !ButtonStart.started && !ButtonShop.shopopen && !MainGUIControl.thisworkplease;
+		bool showMenu = !ButtonStart.started && !ButtonShop.shopopen && !MainGUIControl.inshop;
 		if (showMenu)
 		{
 			this.guis[0].SetActive(true);
